@@ -59,10 +59,6 @@ namespace QuakeWarsPowerAdmin
         private BackgroundWorker backgroundWorkerPro;
         private Label labelProMod;
 
-        internal bool boolUpdatePlayerList;
-        internal string pbPrefix;
-        string mod;
-
         private void buttonSaveCycle_Click(object sender, EventArgs e)
         {
             if (!connected)

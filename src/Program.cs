@@ -230,4 +230,18 @@ namespace QuakeWarsPowerAdmin
 
         #endregion
     }
+
+    static class Program
+    {
+        /// <summary>
+        /// The program's entry point: runs the main window.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormEasyRemote());
+        }
+    }
 }
