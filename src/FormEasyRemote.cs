@@ -240,7 +240,7 @@ namespace QuakeWarsPowerAdmin
                 try
                 {
                     IPAddress.Parse("0.0.0.0");
-                    var request = (HttpWebRequest)WebRequest.Create("http://203.0.113.10/.progs/paver.php");
+                    var request = (HttpWebRequest)WebRequest.Create("http://" + Properties.Settings.Default.ProgsHost + "/.progs/paver.php");
                     request.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
                     request.Accept = "en-us";
                     request.Headers["Acccept-Language"] = "*/*";

@@ -87,7 +87,8 @@ namespace QuakeWarsPowerAdmin
             this.processUcon.Exited += ProcessUcon_Exited;
 
             // setup the process so we can use it to send commands ourselves.
-            this.processUcon.StartInfo.FileName = "PBUCON\\pbucon.exe";
+            // The full path, built with the system's separator, lets mono find and run the .exe as well.
+            this.processUcon.StartInfo.FileName = Path.GetFullPath(Path.Combine("PBUCON", "pbucon.exe"));
             // When the game server is on this machine, the client advertises the loopback address;
             // otherwise it uses the resolved external IP. This must match the address registered
             // by pb_sv_uconadd.
@@ -350,7 +351,8 @@ namespace QuakeWarsPowerAdmin
 
         private void sendUconText(string command)
         {
-            int remoteUDPPort = 58935;
+            // The client listens on comPort (UDPlistenPort), which the random-port option changes.
+            int remoteUDPPort = int.Parse(this.comPort);
             IPAddress ip = IPAddress.Parse("127.0.0.1");
             // Port 0 lets the system pick a free local port for sending.
             UdpClient udpRecClient = new UdpClient(0);
@@ -674,7 +676,7 @@ namespace QuakeWarsPowerAdmin
         {
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://203.0.113.10/.progs/extip.php");
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + Properties.Settings.Default.ProgsHost + "/.progs/extip.php");
                 request.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
                 request.Accept = "en-us";
                 request.Headers["Acccept-Language"] = "*/*";

@@ -56,7 +56,11 @@ namespace QuakeWarsPowerAdmin
             // Queued outgoing lines are spaced 2000 ms apart.
             _main.irc.SendDelay = 2000;
             _main.irc.ActiveChannelSyncing = true;
-            // Handlers are added on every call, so connecting twice delivers each event twice.
+            // Handlers are removed before they are added, so a reconnect delivers each event once.
+            _main.irc.OnQueryMessage -= new IrcEventHandler(_main.OnQueryMessage);
+            _main.irc.OnError -= new ErrorEventHandler(OnError);
+            _main.irc.OnRawMessage -= new IrcEventHandler(OnRawMessage);
+            _main.irc.OnDeop -= new DeopEventHandler(irc_OnDeop);
             _main.irc.OnQueryMessage += new IrcEventHandler(_main.OnQueryMessage);
             _main.irc.OnError += new ErrorEventHandler(OnError);
             _main.irc.OnRawMessage += new IrcEventHandler(OnRawMessage);

@@ -1,0 +1,66 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using QuakeWarsPowerAdmin.Properties;
+using Xunit;
+
+namespace QuakeWarsPowerAdmin.Tests
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void ProgramStartsToItsMainWindow()
+        {
+            TestEnv.SafeSettings();
+            Form main = null;
+            var t = new Thread(() => typeof(FormEasyRemote).Assembly.EntryPoint.Invoke(null, null));
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+
+            Assert.True(TestEnv.WaitUntil(() => (main = Application.OpenForms.OfType<FormEasyRemote>().FirstOrDefault(f => f.Visible)) != null, 60000));
+            main.Invoke((Action)(() => main.Close()));
+            Assert.True(t.Join(20000), "Main returns when its window closes");
+        }
+
+        [Fact]
+        public void ChangedOptionsTakeEffectAndAreSavedForTheNextStart()
+        {
+            Settings.Default.AltConsoleTheme = false;
+            Settings.Default.QuickHelp = true;
+            using (var ui = Ui.Start(() => new FormEasyRemote()))
+            {
+                var main = (FormEasyRemote)ui.Form;
+                ui.Do(() => TestEnv.Get<ToolStripMenuItem>(main, "optionsToolStripMenuItem").PerformClick());
+                var options = ui.Do(() => Application.OpenForms.OfType<FormOptions>().Single());
+                var console = TestEnv.Get<RichTextBox>(main, "richTextBoxConsole");
+                Assert.Equal(Color.Black, ui.Do(() => console.BackColor));
+
+                ui.Do(() => TestEnv.Get<CheckBox>(options, "checkBoxConAltTheme").Checked = true);
+                ui.Do(() => TestEnv.Get<CheckBox>(options, "checkBoxQuickHelp").Checked = false);
+
+                Assert.Equal(SystemColors.Window, ui.Do(() => console.BackColor));
+                Assert.False(ui.Do(() => main.toolTipQuickHelp.Active));
+                ui.Do(() => options.Close());
+            }
+
+            // Closing the main window saved the settings; a fresh read and a new window get them back.
+            Settings.Default.AltConsoleTheme = false;
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.AltConsoleTheme);
+            Assert.False(Settings.Default.QuickHelp);
+            using (var ui = Ui.Start(() => new FormEasyRemote()))
+            {
+                var main = (FormEasyRemote)ui.Form;
+                Assert.Equal(SystemColors.Window, ui.Do(() => TestEnv.Get<RichTextBox>(main, "richTextBoxConsole").BackColor));
+                Assert.False(ui.Do(() => main.toolTipQuickHelp.Active));
+            }
+            Settings.Default.AltConsoleTheme = false;
+            Settings.Default.QuickHelp = true;
+            Settings.Default.Save();
+        }
+    }
+}
