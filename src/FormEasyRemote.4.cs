@@ -516,6 +516,8 @@ namespace QuakeWarsPowerAdmin
             dataGridViewPlayer.Columns.Clear();
             dataSet.Tables.Add(dataTable);
             dataGridViewPlayer.DataSource = dataSet;
+            // Mono clears DataMember when a created grid gets a new DataSource; it is set again so the grid shows the table.
+            dataGridViewPlayer.DataMember = "Player";
 
             // Resizing is allowed only while widths are set, then locked again.
             dataGridViewPlayer.AllowUserToResizeColumns = true;

@@ -42,6 +42,10 @@ namespace QuakeWarsPowerAdmin.Tests
                 Assert.Single(user.Lines("PRIVMSG watcher1 :"));
                 bot.Click(bot.Frm.buttonIrcConnect);
 
+                // Closing the window only hides it; the menu shows it again.
+                bot.Ui.Do(() => bot.Frm.Close());
+                Assert.False(bot.Ui.Do(() => bot.Frm.Visible || bot.Frm.IsDisposed));
+                bot.ShowFromMenu();
                 Settings.Default.IRCPort = TestEnv.FreeTcpPort();
                 bot.Click(bot.Frm.buttonIrcConnect);
                 Assert.Equal("Connect", bot.Ui.Do(() => bot.Frm.buttonIrcConnect.Text));
@@ -171,9 +175,9 @@ namespace QuakeWarsPowerAdmin.Tests
                 Ui = Ui.Start(() => new FormEasyRemote());
                 Main = (FormEasyRemote)Ui.Form;
                 Frm = Main.ircFrm;
+                ShowFromMenu();
                 Ui.Do(() =>
                 {
-                    TestEnv.Get<ToolStripMenuItem>(Main, "iRCBotToolStripMenuItem").PerformClick();
                     Frm.textBoxIrcNick.Text = nick;
                     Frm.textBoxIrcPassword.Text = "botpw";
                 });
@@ -185,6 +189,11 @@ namespace QuakeWarsPowerAdmin.Tests
                 Click(Frm.buttonIrcConnect);
                 // The program spaces replies 2 s apart; the tests need no flood protection.
                 Ui.Do(() => Main.irc.SendDelay = 50);
+            }
+
+            public void ShowFromMenu()
+            {
+                Ui.Do(() => TestEnv.Get<ToolStripMenuItem>(Main, "iRCBotToolStripMenuItem").PerformClick());
             }
 
             public void Click(Button button)

@@ -18,7 +18,10 @@ namespace QuakeWarsPowerAdmin.Tests
             return com;
         }
 
-        /// <summary>Runs the main window's player update (the Update button) with one decoder and returns the list it read.</summary>
+        /// <summary>
+        /// Runs the main window's player update (its Update button) with one decoder and returns the
+        /// list it read.
+        /// </summary>
         static Playerlist Update(Ui ui, bool simple)
         {
             var main = (FormEasyRemote)ui.Form;
@@ -28,7 +31,10 @@ namespace QuakeWarsPowerAdmin.Tests
                 main.playerlist = new Playerlist();
                 TestEnv.Get<Label>(main, "labelMapCurrent").Text = "";
                 TestEnv.Set(main, "updateNextMap", true);
-                TestEnv.Get<Button>(main, "buttonUpdatePlayers").PerformClick();
+                var button = TestEnv.Get<Button>(main, "buttonUpdatePlayers");
+                var tabs = TestEnv.Get<TabControl>(main, "tabControlServer");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Contains(button));
+                button.PerformClick();
             });
             Assert.True(ui.WaitFor(() => TestEnv.Get<Label>(main, "labelMapCurrent").Text.Contains("area22")));
             return main.playerlist;
@@ -120,11 +126,10 @@ namespace QuakeWarsPowerAdmin.Tests
                 // the value GetVar gives (the map cycle worker's input)
                 Assert.Equal(new[] { "pa002", "sdGameRulesObjective", "maps/salvage" },
                              Tools.getMapcycleCommands(Comunication.GetVar("g_nextMap")));
-                // the line the game prints for the cvar
-                var com = Rcon(gs);
-                com.Send("pa002", true);
-                Assert.Equal(new[] { "pa000", "sdGameRulesStopWatch", "maps/valley" }, Tools.getMapcycleCommands(com.returnData));
             }
+            // a printed cvar line: only the part after "is:" and before "default:" counts
+            Assert.Equal(new[] { "pa000", "sdGameRulesStopWatch", "maps/valley" },
+                         Tools.getMapcycleCommands("\"pa002\" is:\"set g_nextMap $pa000;set si_rules sdGameRulesStopWatch;spawnServer maps/valley\" default:\"spawnServer maps/ark\""));
             // no rules part: empty rules; no "$" next cvar or no spawnServer: a single empty string
             Assert.Equal(new[] { "m2", "", "campaign_africa" }, Tools.getMapcycleCommands("set g_nextMap $m2;spawnServer campaign_africa"));
             Assert.Equal(new[] { "" }, Tools.getMapcycleCommands("set g_nextMap pa001;spawnServer maps/ark"));

@@ -11,10 +11,24 @@ namespace QuakeWarsPowerAdmin.Tests
             TestEnv.Get<Button>(frm, button).PerformClick();
         }
 
-        /// <summary>Types a name into the open label editor of the tree and presses Enter.</summary>
-        static void TypeName(ServerFrm frm, string name)
+        static TextBox Editor(ServerFrm frm)
         {
-            frm.treeViewServer.Controls.OfType<TextBox>().Single(t => t.Visible).Text = name;
+            return frm.treeViewServer.Controls.OfType<TextBox>().FirstOrDefault(t => t.Visible);
+        }
+
+        /// <summary>Types a name into the label editor of the tree, once it is open, and presses Enter.</summary>
+        static void TypeName(Ui ui, ServerFrm frm, string name, bool wait = true)
+        {
+            Assert.True(ui.WaitFor(() => Editor(frm) != null, 5000));
+            if (wait)
+                ui.Do(() => EnterName(frm, name));
+            else
+                ui.Post(() => EnterName(frm, name));
+        }
+
+        static void EnterName(ServerFrm frm, string name)
+        {
+            Editor(frm).Text = name;
             frm.treeViewServer.SelectedNode.EndEdit(false);
         }
 
@@ -42,17 +56,17 @@ namespace QuakeWarsPowerAdmin.Tests
             using (var ui = StartWithoutProfiles(out frm))
             {
                 var main = (FormEasyRemote)ui.Form;
+                ui.Do(() => Click(frm, "buttonNewServer"));
+                TypeName(ui, frm, "Alpha");
                 ui.Do(() =>
                 {
-                    Click(frm, "buttonNewServer");
-                    TypeName(frm, "Alpha");
                     frm.textBoxHost.Text = "127.0.0.1";
                     frm.numericUpDownPort.Value = 27001;
                     frm.textBoxRcon.Text = "pw1";
                     Click(frm, "buttonSave");
                     Click(frm, "buttonNewServer");
-                    TypeName(frm, "Bravo");
                 });
+                TypeName(ui, frm, "Bravo");
                 Assert.Equal(new[] { "Alpha", "Bravo" }, Names());
                 Assert.Equal(new[] { "Alpha", "Bravo" }, ui.Do(() => main.toolStripSplitButtonServer.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray()));
                 var alpha = (ServerCfgStruct)ServerCfg.serverList[0];
@@ -67,9 +81,9 @@ namespace QuakeWarsPowerAdmin.Tests
 
                 // a taken name is refused and the editor stays open; a new one renames
                 ui.Do(() => Click(frm, "buttonRename"));
-                ui.Post(() => TypeName(frm, "Bravo"));
+                TypeName(ui, frm, "Bravo", false);
                 Assert.Contains("Profile name exists", ui.CloseDialog(DialogResult.OK));
-                ui.Do(() => TypeName(frm, "Charlie"));
+                TypeName(ui, frm, "Charlie");
                 Assert.Equal(new[] { "Charlie", "Bravo" }, Names());
                 Assert.Equal("Charlie", ServerCfg.activeServerProfile.Profile);
 
@@ -139,6 +153,8 @@ namespace QuakeWarsPowerAdmin.Tests
                     Assert.True(gs.WaitForOutput("rcon: serverInfo"));
                     Assert.True(gs.WaitForOutput("rcon: dir maps .entities"));
                     Assert.True(ui.WaitFor(() => TestEnv.Get<ListBox>(main, "listBoxMapCycle").Items.Count == 3));
+                    // every setting was read: no "Error in comunication with server" warning
+                    Assert.Null(ui.CloseDialog(DialogResult.Cancel, 3000));
                 }
             }
         }

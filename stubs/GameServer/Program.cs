@@ -180,7 +180,7 @@ namespace GameServer
             {
                 int limit;
                 int.TryParse(game.Pb.ContainsKey("pb_sv_USessionLimit") ? game.Pb["pb_sv_USessionLimit"] : "0", out limit);
-                if (limit > 0 && game.Ucon.Count(u => u.Target != null) >= limit)
+                if (limit > 0 && game.Ucon.Count(u => u.Target != null && u != entry) >= limit)
                 {
                     Console.WriteLine("  refused: session limit " + limit);
                     byte[] full = Encoding.ASCII.GetBytes("Max UCON Sessions Open. Try Again Later.");

@@ -37,7 +37,7 @@ namespace Meebey.SmartIrc4net
 
     public class IrcEventArgs : EventArgs
     {
-        public IrcEventArgs(IrcMessageData data)
+        internal IrcEventArgs(IrcMessageData data)
         {
             Data = data;
         }
@@ -50,7 +50,7 @@ namespace Meebey.SmartIrc4net
     /// </summary>
     public class ErrorEventArgs : IrcEventArgs
     {
-        public ErrorEventArgs(IrcMessageData data) : base(data)
+        internal ErrorEventArgs(IrcMessageData data) : base(data)
         {
         }
 
@@ -65,7 +65,7 @@ namespace Meebey.SmartIrc4net
     /// </summary>
     public class DeopEventArgs : IrcEventArgs
     {
-        public DeopEventArgs(IrcMessageData data) : base(data)
+        internal DeopEventArgs(IrcMessageData data) : base(data)
         {
         }
     }

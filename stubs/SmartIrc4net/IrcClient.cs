@@ -83,8 +83,9 @@ namespace Meebey.SmartIrc4net
             {
                 try
                 {
-                    _tcp = new TcpClient(server, port);
-                    _stream = _tcp.GetStream();
+                    TcpClient tcp = new TcpClient(server, port);
+                    _stream = tcp.GetStream();
+                    _tcp = tcp;
                     _queue = new BlockingCollection<string>();
                     Thread writer = new Thread(WriteQueued);
                     writer.IsBackground = true;
