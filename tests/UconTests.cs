@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using QuakeWarsPowerAdmin.Properties;
 using Xunit;
@@ -44,7 +47,16 @@ namespace QuakeWarsPowerAdmin.Tests
             ui.Post(() => TestEnv.Get<Button>(main.frmServer, "buttonConnect").PerformClick());
             Assert.True(ui.WaitFor(() => main.connected, 30000));
             Assert.True(ui.WaitFor(() => main.frmUconControl.uconUse, 30000));
+            Idle(ui);
             return ui;
+        }
+
+        /// <summary>Waits until the main window's background reads are done.</summary>
+        public static void Idle(Ui ui)
+        {
+            var workers = typeof(FormEasyRemote).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(BackgroundWorker)).Select(f => (BackgroundWorker)f.GetValue(ui.Form)).ToList();
+            Assert.True(ui.WaitFor(() => workers.All(w => !w.IsBusy), 30000));
         }
 
         /// <summary>Clicks a button of a form (by field name) on the UI thread.</summary>
@@ -78,6 +90,18 @@ namespace QuakeWarsPowerAdmin.Tests
     /// </summary>
     public class UconTests
     {
+        static bool Running(int pid)
+        {
+            try
+            {
+                return !Process.GetProcessById(pid).HasExited;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+
         static string OutputPane(FormUcon ucon)
         {
             return TestEnv.Get<RichTextBox>(ucon, "richTextBoxOutput").Text;
@@ -97,8 +121,7 @@ namespace QuakeWarsPowerAdmin.Tests
                 Assert.True(gs.WaitForOutput("ucon: qwpa from 127.0.0.1:" + ucon.extPort));
                 Assert.True(ui.WaitFor(() => main.toolStripStatusLabelUcon.Text == "Ucon streaming", 20000));
                 Assert.Contains("QWPA Ucon Test", ui.Do(() => OutputPane(ucon)));
-                var client = ucon.processUcon;
-                Assert.False(client.HasExited);
+                int client = ucon.processUcon.Id;
 
                 ui.Do(() => main.SendCommand("echo over the stream"));
                 Assert.True(ui.WaitFor(() => OutputPane(ucon).Contains("over the stream")));
@@ -110,8 +133,7 @@ namespace QuakeWarsPowerAdmin.Tests
 
                 ui.Do(() => ucon.buttonUconConnect.PerformClick());
                 Assert.True(gs.WaitForOutput("rcon: pb_sv_ucondel 1"));
-                Assert.True(client.WaitForExit(10000));
-                Assert.True(ui.WaitFor(() => ucon.processUcon == null && main.toolStripStatusLabelUcon.Text != "Ucon streaming"));
+                Assert.True(ui.WaitFor(() => ucon.processUcon == null && !Running(client) && main.toolStripStatusLabelUcon.Text != "Ucon streaming"));
                 Assert.Equal("Connect Ucon", ui.Do(() => ucon.buttonUconConnect.Text));
             }
         }
@@ -135,7 +157,7 @@ namespace QuakeWarsPowerAdmin.Tests
 
                 Connected.Click(ui, ucon, "buttonStartUcon");
                 Assert.True(gs.WaitForOutput("streaming console to 127.0.0.1:" + ucon.extPort));
-                var client = ucon.processUcon;
+                int client = ucon.processUcon.Id;
 
                 // Text for the client's command port is passed on to the server and run there.
                 ui.Do(() => TestEnv.Get<TextBox>(ucon, "textBox1").Text = "echo challenge accepted");
@@ -145,8 +167,7 @@ namespace QuakeWarsPowerAdmin.Tests
                 Assert.True(ui.WaitFor(() => OutputPane(ucon).Contains("\nchallenge accepted")));
 
                 Connected.Click(ui, ucon, "buttonUconClose");
-                Assert.True(client.WaitForExit(10000));
-                Assert.True(ui.WaitFor(() => ucon.processUcon == null));
+                Assert.True(ui.WaitFor(() => ucon.processUcon == null && !Running(client)));
 
                 Connected.Click(ui, ucon, "buttonUconRemoveEntry");
                 Assert.True(gs.WaitForOutput("rcon: pb_sv_ucondel 1"));
@@ -154,29 +175,36 @@ namespace QuakeWarsPowerAdmin.Tests
         }
 
         [Fact]
-        public void AFailedReconnectMovesToRandomPortsAndTheClientGetsItsCommandsThere()
+        public void AutoConnectMovesToRandomPortsWhenTheClientCannotStart()
         {
             using (var gs = TestEnv.StartGameServer())
-            using (var ui = Connected.Start(gs))
+            using (var ui = Connected.Start(gs, () =>
+            {
+                Settings.Default.AutoConnectUcon = true;
+                Settings.Default.UconPortRandom = true;
+            }))
             {
                 var main = (FormEasyRemote)ui.Form;
                 var ucon = main.frmUconControl;
                 string ext = ucon.extPort, com = ucon.comPort;
 
-                ucon.reconnectFail = true;
-                ui.Do(() => TestEnv.Call(ucon, "timerUconReconnect_Tick", ucon.timerUconReconnect, EventArgs.Empty));
-                Assert.NotEqual(ext, ucon.extPort);
+                // The client can't bind the stream port, so the first attempt fails; the next
+                // tick draws new ports and the one after connects on them.
+                using (var taken = new UdpClient(new IPEndPoint(IPAddress.Any, int.Parse(ext))))
+                {
+                    Assert.True(gs.WaitForOutput("rcon: pb_sv_uconadd 2 127.0.0.1 qwpa uconpw", 20000));
+                    Assert.True(ui.WaitFor(() => OutputPane(ucon).Contains("ERROR: Unable to bind to UDP port " + ext), 20000));
+                    Assert.True(ui.WaitFor(() => ucon.extPort != ext, 20000));
+                }
                 Assert.NotEqual(com, ucon.comPort);
                 Assert.NotEqual(ucon.extPort, ucon.comPort);
                 Assert.Equal(ucon.comPort, ui.Do(() => ucon.textBoxCommandPort.Text));
 
-                // The next tick connects on the new ports; the blank line the window sends at 3.5 s
-                // reaches the client's (new) command port.
-                ui.Do(() => TestEnv.Call(ucon, "timerUconReconnect_Tick", ucon.timerUconReconnect, EventArgs.Empty));
-                Assert.True(ui.WaitFor(() => main.toolStripStatusLabelUcon.Text == "Ucon streaming", 20000));
-                Assert.True(gs.WaitForOutput("ucon: qwpa from 127.0.0.1:" + ucon.extPort));
+                Assert.True(ui.WaitFor(() => main.toolStripStatusLabelUcon.Text == "Ucon streaming", 30000));
+                Assert.Contains("ucon: qwpa from 127.0.0.1:" + ucon.extPort, gs.Output);
+                // The blank line the window sends at 3.5 s reached the client's new command port.
                 Assert.Contains("command port: \" \" passed on to the server", ui.Do(() => OutputPane(ucon)));
-                ui.Do(() => ucon.uconDisconnect());
+                Connected.Idle(ui);
             }
         }
 
@@ -321,6 +349,7 @@ namespace QuakeWarsPowerAdmin.Tests
                 ui.CloseDialog(DialogResult.Yes);
                 Assert.True(gs.WaitForOutput("rcon: pb_sv_AutoUpdBan 1"));
                 Assert.True(ui.WaitFor(() => main.listViewUCon.Items.Count == 4 && !ggc.Enabled));
+                Connected.Idle(ui);
                 Assert.All(ui.Do(() => main.listViewUCon.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToList()),
                            n => Assert.StartsWith("ggc_", n));
                 Assert.Contains("rcon: pb_sv_USessionLimit 5", gs.Output);

@@ -69,7 +69,7 @@ namespace PbUcon
             UdpClient commandSocket;
             try
             {
-                streamSocket = new UdpClient(new IPEndPoint(IPAddress.Any, myPort));
+                streamSocket = Bind(new IPEndPoint(IPAddress.Any, myPort));
             }
             catch (SocketException)
             {
@@ -78,7 +78,7 @@ namespace PbUcon
             }
             try
             {
-                commandSocket = new UdpClient(new IPEndPoint(IPAddress.Loopback, listenPort));
+                commandSocket = Bind(new IPEndPoint(IPAddress.Loopback, listenPort));
             }
             catch (SocketException)
             {
@@ -174,6 +174,19 @@ namespace PbUcon
             {
                 Print("ERROR: can't send to " + server + ": " + e.Message);
             }
+        }
+
+        /// <summary>
+        /// Binds a UDP socket that no other socket shares (mono would allow sharing by default).
+        /// </summary>
+        private static UdpClient Bind(IPEndPoint endPoint)
+        {
+            Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+            socket.Bind(endPoint);
+            UdpClient client = new UdpClient();
+            client.Client = socket;
+            return client;
         }
 
         private static IPEndPoint ParseEndPoint(string hostPort)
