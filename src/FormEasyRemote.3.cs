@@ -346,6 +346,8 @@ namespace QuakeWarsPowerAdmin
 
             _DataSet.Tables.Add(_playerTable);
             dataGridViewPlayer.DataSource = _DataSet;
+            // Mono clears DataMember when a created grid gets a new DataSource; it is set again so the grid shows the table.
+            dataGridViewPlayer.DataMember = "Player";
             listViewTVClients.Clear();
             if (QuakeWarsPowerAdmin.Properties.Settings.Default.AutoConnectUcon)
             {
