@@ -677,6 +677,17 @@ namespace QuakeWarsPowerAdmin
         /// </summary>
         private void SetCheatVar(string varCommand)
         {
+            // As in SetVar, unranked-only cvars are not sent to a ranked server.
+            if (ranked)
+            {
+                foreach (var str in Tools.unrakedOnly)
+                {
+                    if (varCommand.Contains(str))
+                    {
+                        return;
+                    }
+                }
+            }
             var bau = varCommand;
             var parts = bau.Split(' ');
             var temp = new ArrayList();
