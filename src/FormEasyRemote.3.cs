@@ -345,9 +345,10 @@ namespace QuakeWarsPowerAdmin
             DataTable _playerTable = new DataTable("Player");
 
             _DataSet.Tables.Add(_playerTable);
+            // The old columns are cleared first, as in ShowPlayerList: Mono fails to rebind while a
+            // column still sizes itself to its cells.
+            dataGridViewPlayer.Columns.Clear();
             dataGridViewPlayer.DataSource = _DataSet;
-            // Mono clears DataMember when a created grid gets a new DataSource; it is set again so the grid shows the table.
-            dataGridViewPlayer.DataMember = "Player";
             listViewTVClients.Clear();
             if (QuakeWarsPowerAdmin.Properties.Settings.Default.AutoConnectUcon)
             {

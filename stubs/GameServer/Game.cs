@@ -580,7 +580,9 @@ namespace GameServer
         {
             if (t.Count <= i)
                 return null;
-            return Players.FirstOrDefault(p => string.Equals(p.Plain, NoColor(t[i]), StringComparison.OrdinalIgnoreCase));
+            // The name alone or, as the server list shows it, with its clan tag before or after it.
+            return Players.FirstOrDefault(p => new[] { p.Plain, p.TagAfter ? p.Plain + p.Tag : p.Tag + p.Plain }
+                .Any(n => string.Equals(n, NoColor(t[i]), StringComparison.OrdinalIgnoreCase)));
         }
 
         void Kick(Player p, string why)
