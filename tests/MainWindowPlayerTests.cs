@@ -37,18 +37,7 @@ namespace QuakeWarsPowerAdmin.Tests
             Ui.Do(() => Main.toolStripSplitButtonServer.DropDownItems[0].PerformClick());
             Assert.True(Ui.WaitFor(() => Main.connected, 30000), "connected");
             AllListed();
-            Assert.True(Idle(), "settings read");
-        }
-
-        /// <summary>
-        /// Waits until the window's background readers are done, so a stopped server doesn't
-        /// make them fail.
-        /// </summary>
-        public bool Idle()
-        {
-            var workers = typeof(FormEasyRemote).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Where(f => f.FieldType == typeof(System.ComponentModel.BackgroundWorker)).Select(f => (System.ComponentModel.BackgroundWorker)f.GetValue(Main)).ToList();
-            return Ui.WaitFor(() => workers.All(b => !b.IsBusy), 30000);
+            Assert.True(Ui.WaitIdle(), "settings read");
         }
 
         /// <summary>Called by each test: a fresh stand-in and the window's usual settings.</summary>
@@ -60,7 +49,7 @@ namespace QuakeWarsPowerAdmin.Tests
             Settings.Default.AskServerRestart = true;
             if (used)
             {
-                Assert.True(Idle(), "idle");
+                Assert.True(Ui.WaitIdle(), "idle");
                 Restart();
             }
             used = true;
@@ -213,7 +202,7 @@ namespace QuakeWarsPowerAdmin.Tests
             ui.Do(() => { w.Main.timerPlayerList.Stop(); w.Main.timerPlayerListUpdate.Stop(); });
             try
             {
-                Assert.True(w.Idle());
+                Assert.True(w.Ui.WaitIdle());
                 // another admin changes map and rules and moves a player
                 var other = new Comunication { HOST = "127.0.0.1", port = w.Gs.Port, rconpw = "secret", rcon = true };
                 other.Send("si_rules sdGameRulesStopWatch;spawnServer maps/valley;admin setTeam \"Delta Echo\" gdf", true);

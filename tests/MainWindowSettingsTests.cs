@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -143,13 +141,7 @@ namespace QuakeWarsPowerAdmin.Tests
         /// <summary>Connected, no worker busy and no refresh pending.</summary>
         public bool WaitIdle(int ms = 30000)
         {
-            return Ui.WaitFor(() =>
-            {
-                foreach (FieldInfo f in typeof(FormEasyRemote).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-                    if (f.FieldType == typeof(BackgroundWorker) && ((BackgroundWorker)f.GetValue(Main)).IsBusy)
-                        return false;
-                return Main.connected && !Get<System.Windows.Forms.Timer>("timerRefreshSettings").Enabled;
-            }, ms);
+            return Ui.WaitFor(() => !Ui.WorkersBusy() && Main.connected && !Get<System.Windows.Forms.Timer>("timerRefreshSettings").Enabled, ms);
         }
 
         /// <summary>Clicks Refresh and waits until every setting has been read again.</summary>

@@ -277,6 +277,20 @@ namespace QuakeWarsPowerAdmin.Tests
             return TestEnv.WaitUntil(() => Do(cond), ms);
         }
 
+        /// <summary>True while one of the form's background workers runs (call it on the UI thread).</summary>
+        public bool WorkersBusy()
+        {
+            return Form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(System.ComponentModel.BackgroundWorker))
+                .Any(f => ((System.ComponentModel.BackgroundWorker)f.GetValue(Form)).IsBusy);
+        }
+
+        /// <summary>Waits until the form's background reads are done, so a stopped server doesn't make them fail.</summary>
+        public bool WaitIdle(int ms = 30000)
+        {
+            return WaitFor(() => !WorkersBusy(), ms);
+        }
+
         /// <summary>
         /// Waits for a modal window to open, closes it with answer and returns its caption and
         /// texts (null when none opened).

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using QuakeWarsPowerAdmin.Properties;
 using Xunit;
@@ -54,9 +52,7 @@ namespace QuakeWarsPowerAdmin.Tests
         /// <summary>Waits until the main window's background reads are done.</summary>
         public static void Idle(Ui ui)
         {
-            var workers = typeof(FormEasyRemote).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                .Where(f => f.FieldType == typeof(BackgroundWorker)).Select(f => (BackgroundWorker)f.GetValue(ui.Form)).ToList();
-            Assert.True(ui.WaitFor(() => workers.All(w => !w.IsBusy), 30000));
+            Assert.True(ui.WaitIdle());
         }
 
         /// <summary>Clicks a button of a form (by field name) on the UI thread.</summary>
