@@ -188,8 +188,8 @@ namespace QuakeWarsPowerAdmin
         }
 
         /// <summary>
-        /// The item is inserted one slot above and the original, now shifted down by one, is then
-        /// removed by its current SelectedIndex. The selection follows the item to index i.
+        /// The item is inserted one slot above and the original, now shifted down by one to i + 2,
+        /// is then removed by that index. The selection follows the item to index i.
         /// </summary>
         private void buttonUpCycle_Click(object sender, EventArgs e)
         {
@@ -202,7 +202,7 @@ namespace QuakeWarsPowerAdmin
             if (i >= 0)
             {
                 listBoxMapCycle.Items.Insert(i, listBoxMapCycle.SelectedItem);
-                listBoxMapCycle.Items.RemoveAt(listBoxMapCycle.SelectedIndex);
+                listBoxMapCycle.Items.RemoveAt(i + 2);
                 listBoxMapCycle.SelectedIndex = i;
             }
         }

@@ -106,6 +106,7 @@ namespace QuakeWarsPowerAdmin
                 // a dot for the server. For example, 20,5 becomes 20.5.
                 this.SetVar("si_timelimit " + numericUpDownTimelimit.Value.ToString().Replace(",", "."));
                 this.SetVar("si_pure " + Tools.boolToValue(checkBoxPure.Checked));
+                this.SetVar("net_LANServer " + Tools.boolToValue(radioButtonLan.Checked));
                 this.SetVar("net_serverDownload " + comboBoxServerDownload.SelectedIndex.ToString());
                 // The download table is only ever set to "*" here. Unchecking the box sends
                 // nothing, so any earlier server value stays in place.

@@ -413,8 +413,15 @@ namespace QuakeWarsPowerAdmin
             showTimeleft();
         }
 
+        /// <summary>
+        /// Starts the saved map cycle again, so a one-off next map is replaced by its first entry.
+        /// </summary>
         private void buttonMapcycleActivate_Click(object sender, EventArgs e)
         {
+            if (!connected)
+                return;
+            SendCommand("set g_nextMap $pa000");
+            refreshMaps();
         }
 
         /// <summary>

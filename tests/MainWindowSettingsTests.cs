@@ -269,12 +269,16 @@ namespace QuakeWarsPowerAdmin.Tests
             foreach (var s in settings)
                 w.Ui.Do(() => SetValue(c(s.Item1), s.Item2));
 
+            var lan = w.Get<RadioButton>("radioButtonLan");
+            w.Ui.Do(() => lan.Checked = true);
+
             int mark = w.Mark();
             w.Click("toolStripLabelApply");
             Assert.True(w.WaitIdle());
             List<string> sent = w.Sent(mark);
             foreach (var s in settings)
                 Assert.Contains(s.Item3, sent);
+            Assert.Contains("net_LANServer 1", sent);
             // Apply sends only what changed; the competition and Pro pages are off on this server.
             Assert.DoesNotContain(sent, l => l.StartsWith("si_motd_1 ") || l.StartsWith("si_name ") || l.StartsWith("es_"));
             Assert.False(w.Ui.Do(() => w.Get<Panel>("panelCompetition").Enabled || w.Get<Panel>("panelPro").Enabled));
@@ -453,9 +457,9 @@ namespace QuakeWarsPowerAdmin.Tests
             w.Ui.Do(() =>
             {
                 cycle.ClearSelected();
-                cycle.SelectedIndex = 1;
+                cycle.SelectedIndex = 2;
             });
-            w.Click("buttonDownCycle");
+            w.Click("buttonUpCycle");
             Assert.Equal(new[] { "quarry", "refinery", "outskirts" }, cycleMaps());
 
             // A cycle holds one game rule.
@@ -478,6 +482,18 @@ namespace QuakeWarsPowerAdmin.Tests
             // The save refreshes the maps, which reads the cycle back from the stand-in.
             Assert.Equal(new[] { "quarry", "refinery", "outskirts" }, cycleMaps());
             Assert.Equal("Objective", w.Ui.Do(() => w.Get<Label>("labelMapcycleRule").Text));
+
+            // Activate starts the saved cycle again after a one-off next map.
+            w.Ui.Do(() =>
+            {
+                maps.ClearSelected();
+                maps.SelectedItem = "ark";
+            });
+            w.Click("buttonSetNextmap");
+            Assert.Contains("spawnServer maps/ark", w.Cvar("g_nextMap"));
+            w.Click("buttonMapcycleActivate");
+            Assert.Contains("spawnServer maps/quarry", w.Cvar("g_nextMap"));
+            Assert.True(w.WaitIdle());
         }
 
         [Fact]
