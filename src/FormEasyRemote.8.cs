@@ -700,7 +700,7 @@ namespace QuakeWarsPowerAdmin
             }
 
             // add & sent command to dedicated server...	
-            comboBoxConsole.Items.Add(comboBoxConsole.Text);
+            comboBoxConsole.Items.Add(command);
             rconCommand.Send(command, true);
 
             //This isn't that great, but it'll do for now...

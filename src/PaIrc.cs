@@ -17,7 +17,7 @@ namespace QuakeWarsPowerAdmin
         }
         public void OnError(object sender, ErrorEventArgs e)
         {
-            _main.ircFrm.richTextBoxIrc.AppendText("Error: " + e.ErrorMessage);
+            _main.ircFrm.richTextBoxIrc.AppendText("Error: " + e.ErrorMessage + "\n");
             _main.ircFrm.richTextBoxIrc.ScrollToCaret();
 
             // Disconnect may throw when the link is already down; that is ignored so the button
@@ -33,7 +33,7 @@ namespace QuakeWarsPowerAdmin
         }
         public void OnRawMessage(object sender, IrcEventArgs e)
         {
-            _main.ircFrm.richTextBoxIrc.AppendText("Received: " + e.Data.RawMessage);
+            _main.ircFrm.richTextBoxIrc.AppendText("Received: " + e.Data.RawMessage + "\n");
             _main.ircFrm.richTextBoxIrc.ScrollToCaret();
 
         }
@@ -85,7 +85,7 @@ namespace QuakeWarsPowerAdmin
             }
             catch (ConnectionException e)
             {
-                _main.ircFrm.richTextBoxIrc.AppendText("couldn't connect! Reason: " + e.Message);
+                _main.ircFrm.richTextBoxIrc.AppendText("couldn't connect! Reason: " + e.Message + "\n");
                 if (_main.irc.IsConnected)
                     _main.irc.Disconnect();
             }

@@ -28,6 +28,7 @@ namespace QuakeWarsPowerAdmin.Tests
                 Assert.Equal("Disconnect", bot.Ui.Do(() => bot.Frm.buttonIrcConnect.Text));
                 Assert.True(bot.Ui.Do(() => bot.Main.timerIRC.Enabled));
                 Assert.True(bot.Ui.WaitFor(() => bot.Frm.richTextBoxIrc.Text.Contains("Received: :irc.qwpa.test 001 QWPABot1")));
+                Assert.True(bot.Ui.Do(() => bot.Frm.richTextBoxIrc.Lines).Count(l => l.StartsWith("Received: ")) > 1, "one received line a line");
 
                 bot.Click(bot.Frm.buttonIrcConnect);
                 Assert.True(user.Wait("QWPABot1!~qwpa@127.0.0.1 QUIT"));
@@ -101,6 +102,7 @@ namespace QuakeWarsPowerAdmin.Tests
                 user.Say("QWPABot2", "rcon profile test");
                 user.Say("QWPABot2", "rcon listCmds say");
                 Assert.True(gs.WaitForOutput("rcon: listCmds say"));
+                Assert.Contains("listCmds say", bot.Ui.Do(() => TestEnv.Get<ComboBox>(bot.Main, "comboBoxConsole").Items.Cast<string>().ToList()));
                 Assert.True(user.Wait("PRIVMSG admin2 :  say "));
                 Assert.True(user.Wait("PRIVMSG admin2 :1 commands"));
             }
