@@ -627,7 +627,7 @@ namespace QuakeWarsPowerAdmin
 
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("QWPA_Help.html");
+            Tools.OpenPage("QWPA_Help.html");
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -681,7 +681,7 @@ namespace QuakeWarsPowerAdmin
 
         private void webToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.qwpa-homepage.example/index.php?option=com_content&task=blogcategory&id=24&Itemid=51");
+            Tools.OpenPage("http://www.qwpa-homepage.example/index.php?option=com_content&task=blogcategory&id=24&Itemid=51");
         }
 
         #endregion

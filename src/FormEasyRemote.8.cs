@@ -258,7 +258,7 @@ namespace QuakeWarsPowerAdmin
             {
                 string name = playerlist.GetName(dataGridViewPlayer.Rows[(int)contextMenuStripPlayerList.Tag].Cells[1].Value.ToString());
                 if (contextMenuStripPlayerList.Tag.GetType() == typeof(int))
-                    Process.Start("http://stats.enemyterritory.com/profile/" + playerlist[name].StatsNr);
+                    Tools.OpenPage("http://stats.enemyterritory.com/profile/" + playerlist[name].StatsNr);
             }
             catch (Exception ex)
             {

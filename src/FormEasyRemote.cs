@@ -264,7 +264,7 @@ namespace QuakeWarsPowerAdmin
                                                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk))
                             {
                                 case DialogResult.Yes:
-                                    Process.Start("http://homepage.example/index.php?option=com_content&task=blogcategory&id=24");
+                                    Tools.OpenPage("http://homepage.example/index.php?option=com_content&task=blogcategory&id=24");
                                     break;
 
                                 // Cancel turns off future version checks. The change is persisted

@@ -74,6 +74,18 @@ namespace QuakeWarsPowerAdmin
 			return name;
 		}
 
+		/// <summary>
+		/// Opens a page (a file or a web address) in the desktop's browser. Mono's shell execute
+		/// doesn't hand a document on to xdg-open, so on Unix xdg-open is started with it.
+		/// </summary>
+		public static void OpenPage(string page)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + page + "\"") { UseShellExecute = false });
+			else
+				System.Diagnostics.Process.Start(page);
+		}
+
 		public static string boolToValue(bool value)
 		{
 			if (value == true)

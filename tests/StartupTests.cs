@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -24,6 +26,32 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.True(TestEnv.WaitUntil(() => (main = Application.OpenForms.OfType<FormEasyRemote>().FirstOrDefault(f => f.Visible)) != null, 60000));
             main.Invoke((Action)(() => main.Close()));
             Assert.True(t.Join(20000), "Main returns when its window closes");
+        }
+
+        [Fact]
+        public void HelpOpensTheHelpPageThroughXdgOpen()
+        {
+            // A recording xdg-open first on PATH stands for the desktop's.
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), got = Path.Combine(dir, "got");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + got + "\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(dir, "xdg-open") + "\"").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                using (var ui = Ui.Start(() => new FormEasyRemote()))
+                {
+                    ui.Do(() => TestEnv.Get<ToolStripMenuItem>(ui.Form, "helpToolStripMenuItem").PerformClick());
+                    Assert.True(TestEnv.WaitUntil(() => File.Exists(got)));
+                    Assert.Equal("QWPA_Help.html", File.ReadAllText(got).Trim());
+                    Assert.True(ui.Do(() => ui.Form.Visible));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
         }
 
         [Fact]
