@@ -13,19 +13,33 @@ namespace QuakeWarsPowerAdmin.Tests
 {
     public class StartupTests
     {
-        [Fact]
-        public void ProgramStartsToItsMainWindow()
+        /// <summary>Runs Program.Main, does step with its main window, closes it and waits for Main to return.</summary>
+        static void RunProgram(Action<FormEasyRemote> step)
         {
-            TestEnv.SafeSettings();
-            Form main = null;
+            FormEasyRemote main = null;
             var t = new Thread(() => typeof(FormEasyRemote).Assembly.EntryPoint.Invoke(null, null));
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true;
             t.Start();
 
             Assert.True(TestEnv.WaitUntil(() => (main = Application.OpenForms.OfType<FormEasyRemote>().FirstOrDefault(f => f.Visible)) != null, 60000));
+            step(main);
             main.Invoke((Action)(() => main.Close()));
             Assert.True(t.Join(20000), "Main returns when its window closes");
+        }
+
+        [Fact]
+        public void ProgramStartsToItsMainWindow_AndSettingsAtTheirDefaultsComeBackAtTheNextStart()
+        {
+            // A new user: no saved settings, but for the version check, which would reach out.
+            foreach (string dir in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "QuakeWarsPowerAdmin.Tests*", SearchOption.AllDirectories))
+                Directory.Delete(dir, true);
+            Settings.Default.Reload();
+            Settings.Default.CheckVersion = false;
+            RunProgram(main => { });
+            Settings.Default.Reload();
+            Assert.Equal(new[] { "58935", "33333", "203.0.113.10" },
+                new[] { Settings.Default.UconCommandPort, Settings.Default.UconExternalPort, Settings.Default.ProgsHost });
         }
 
         [Fact]
@@ -34,7 +48,7 @@ namespace QuakeWarsPowerAdmin.Tests
             // A recording xdg-open first on PATH stands for the desktop's.
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), got = Path.Combine(dir, "got");
             Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + got + "\"\n");
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + got + ".new\" && mv \"" + got + ".new\" \"" + got + "\"\n");
             Process.Start("chmod", "+x \"" + Path.Combine(dir, "xdg-open") + "\"").WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
