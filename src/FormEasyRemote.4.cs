@@ -515,6 +515,9 @@ namespace QuakeWarsPowerAdmin
             // layouts does not leave stale columns.
             dataGridViewPlayer.Columns.Clear();
             dataSet.Tables.Add(dataTable);
+            // Mono rebinds a grid when its handle is created (the tab's first showing) and then puts the
+            // bound columns after endCol; the handle is made before binding so Cells[1] stays the name.
+            IntPtr gridHandle = dataGridViewPlayer.Handle;
             dataGridViewPlayer.DataSource = dataSet;
             // Mono clears DataMember when a created grid gets a new DataSource; it is set again so the grid shows the table.
             dataGridViewPlayer.DataMember = "Player";

@@ -250,6 +250,13 @@ namespace QuakeWarsPowerAdmin
             contextMenuStripPlayerList.Tag = e.RowIndex;
         }
 
+        private void dataGridViewPlayer_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // Mono never raises CellContextMenuStripNeeded, so a right click stores the row as well.
+            if (e.Button == MouseButtons.Right)
+                dataGridViewPlayer_CellContextMenuStripNeeded(sender, new DataGridViewCellContextMenuStripNeededEventArgs(e.ColumnIndex, e.RowIndex));
+        }
+
         #endregion
         #region PlayerContextMenu
         private void viewOnlineStatsToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1785,6 +1785,7 @@ namespace QuakeWarsPowerAdmin
             this.dataGridViewPlayer.TabIndex = 1;
             this.dataGridViewPlayer.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewPlayer_ColumnHeaderMouseClick);
             this.dataGridViewPlayer.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.dataGridViewPlayer_CellContextMenuStripNeeded);
+            this.dataGridViewPlayer.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewPlayer_CellMouseDown);
             // 
             // columnPlayerNumber
             // 

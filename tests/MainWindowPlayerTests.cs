@@ -16,8 +16,8 @@ namespace QuakeWarsPowerAdmin.Tests
     public sealed class ConnectedWindow : IDisposable
     {
         public GameServer Gs;
-        public readonly Ui Ui;
-        public readonly FormEasyRemote Main;
+        public Ui Ui;
+        public FormEasyRemote Main;
         readonly int port;
         bool used;
 
@@ -26,6 +26,12 @@ namespace QuakeWarsPowerAdmin.Tests
             port = TestEnv.FreeUdpPort();
             Gs = new GameServer(port, "secret", "");
             TestEnv.UseProfile(Gs);
+            Open();
+        }
+
+        /// <summary>Opens the window and connects it; its Players tab is not shown yet.</summary>
+        public void Open()
+        {
             Ui = Ui.Start(() => new FormEasyRemote());
             Main = (FormEasyRemote)Ui.Form;
             Connect();
@@ -221,6 +227,13 @@ namespace QuakeWarsPowerAdmin.Tests
         }
 
         [Fact]
+        public void ClickOnTheDeathHeaderSortsByDeaths()
+        {
+            ui.Do(() => TestEnv.Call(w.Grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(w.Grid.Columns["Death"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))));
+            Assert.Equal(new[] { "9", "5", "4", "2", "0" }, ui.Do(() => w.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Death"].Value.ToString()).ToArray()));
+        }
+
+        [Fact]
         public void ConsoleSendsTheTypedCommandAndShowsTheReply()
         {
             var console = w.Get<RichTextBox>("richTextBoxConsole");
@@ -335,6 +348,17 @@ namespace QuakeWarsPowerAdmin.Tests
         }
 
         [Fact]
+        public void WarnRightAfterThePlayersTabIsFirstShownWarnsTheSelectedPlayer()
+        {
+            w.Ui.Dispose();
+            w.Open();
+            w.Show("buttonWarnPlayer");
+            var name = ui.Do(() => { w.Grid.Rows[1].Selected = true; return w.Grid.Rows[1].Cells["Name"].Value.ToString(); });
+            w.Click("buttonWarnPlayer");
+            Assert.True(w.Gs.WaitForOutput("rcon: admin warn \"" + name + "\""), "warned " + name);
+        }
+
+        [Fact]
         public void ChatAndVoiceAreMutedAndUnmuted()
         {
             w.ClickFor("buttonMutePlayer", "Alpha");
@@ -415,7 +439,8 @@ namespace QuakeWarsPowerAdmin.Tests
             {
                 Clipboard.Clear();
                 int row = w.Grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "[QW]Bravo").Index;
-                TestEnv.Call(w.Grid, "OnCellContextMenuStripNeeded", new DataGridViewCellContextMenuStripNeededEventArgs(2, row));
+                var cell = w.Grid.GetCellDisplayRectangle(2, row, false);
+                TestEnv.Call(w.Grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 5, cell.Y + 5, 0));
                 w.Get<ToolStripMenuItem>(item).PerformClick();
                 return Clipboard.GetText();
             });

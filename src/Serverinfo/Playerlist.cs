@@ -634,7 +634,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 case "Kills":
                     c = new CompareItems(CompareKill);
                     break;
-                case "Deaths":
+                case "Death":
                     c = new CompareItems(CompareDeath);
                     break;
                 case "TKs":
