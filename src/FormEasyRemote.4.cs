@@ -31,16 +31,6 @@ namespace QuakeWarsPowerAdmin
                 UpdateArgs ua = ((UpdateArgs)(e.Result));
                 byte[] data = ua.rB;
 
-                if (data == null)
-                    return;
-
-                string dataAsString = Encoding.ASCII.GetString(data);
-
-                // A broadcast (TV) server is recognised only by the presence of one of these two
-                // keys anywhere in the reply. Everything below that is TV-specific depends on this
-                // flag.
-                playerlist.TV = dataAsString.Contains("ri_origName") || dataAsString.Contains("ri_maxViewers");
-
                 // Dirty Ping
                 if (ua.ping < 1001)
                 {
@@ -60,6 +50,13 @@ namespace QuakeWarsPowerAdmin
 
                 if (data == null)
                     return;
+
+                string dataAsString = Encoding.ASCII.GetString(data);
+
+                // A broadcast (TV) server is recognised only by the presence of one of these two
+                // keys anywhere in the reply. Everything below that is TV-specific depends on this
+                // flag.
+                playerlist.TV = dataAsString.Contains("ri_origName") || dataAsString.Contains("ri_maxViewers");
 
                 int endBuffer = 0;
                 #region Find buffer end

@@ -498,9 +498,9 @@ namespace QuakeWarsPowerAdmin
                 addConsole(outText);
             }
             if (Settings.Default.AltConsoleTheme)
-                richTextBoxConsole.SelectionColor = Color.Cyan;
+                richTextBoxConsole.SelectionColor = Color.Black;
             else
-                richTextBoxConsole.SelectionColor = Color.Black; ;
+                richTextBoxConsole.SelectionColor = Color.Cyan; ;
             // Other code asks for the normal cursor by setting cursorReady, and this tick applies
             // it on the UI thread.
             if (cursorReady)

@@ -724,6 +724,7 @@ namespace QuakeWarsPowerAdmin
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 if (httpWebResponse != null)
                 {
+                    httpWebResponse.Close();
                     this.labelDlTest.Text = "Server responding";
                     this.labelDlTest.ForeColor = Color.Green;
                     bool result = true;

@@ -2648,7 +2648,7 @@ namespace QuakeWarsPowerAdmin
             this.buttonSend.Location = new System.Drawing.Point(605, 532);
             this.buttonSend.Name = "buttonSend";
             this.buttonSend.Size = new System.Drawing.Size(75, 23);
-            this.buttonSend.TabIndex = 2;
+            this.buttonSend.TabIndex = 3;
             this.buttonSend.Text = "Send";
             this.buttonSend.UseVisualStyleBackColor = true;
             this.buttonSend.Click += new System.EventHandler(this.buttonSend_Click);
@@ -2659,7 +2659,7 @@ namespace QuakeWarsPowerAdmin
             this.buttonSearch.Location = new System.Drawing.Point(686, 532);
             this.buttonSearch.Name = "buttonSearch";
             this.buttonSearch.Size = new System.Drawing.Size(75, 23);
-            this.buttonSearch.TabIndex = 3;
+            this.buttonSearch.TabIndex = 2;
             this.buttonSearch.Text = "Complete";
             this.toolTipQuickHelp.SetToolTip(this.buttonSearch, "Complete the command or list matching commands and cvars (* searches inside names)");
             this.buttonSearch.UseVisualStyleBackColor = true;

@@ -477,11 +477,11 @@ namespace QuakeWarsPowerAdmin
             // Resets the colour for the next append after the coloured output.
             if (Properties.Settings.Default.AltConsoleTheme)
             {
-                richTextBoxConsole.SelectionColor = Color.Cyan;
+                richTextBoxConsole.SelectionColor = Color.Black;
             }
             else
             {
-                richTextBoxConsole.SelectionColor = Color.Black;
+                richTextBoxConsole.SelectionColor = Color.Cyan;
             }
         }
 
@@ -532,11 +532,11 @@ namespace QuakeWarsPowerAdmin
                     richTextBoxConsole.ScrollToCaret();
                     if (Properties.Settings.Default.AltConsoleTheme)
                     {
-                        richTextBoxConsole.SelectionColor = Color.Cyan;
+                        richTextBoxConsole.SelectionColor = Color.Black;
                     }
                     else
                     {
-                        richTextBoxConsole.SelectionColor = Color.Black;
+                        richTextBoxConsole.SelectionColor = Color.Cyan;
                     }
                 }
             }

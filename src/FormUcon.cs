@@ -687,6 +687,8 @@ namespace QuakeWarsPowerAdmin
                     Stream dataStream = response.GetResponseStream();
                     StreamReader reader = new StreamReader(dataStream);
                     string body = reader.ReadToEnd();
+                    reader.Close();
+                    response.Close();
                     string address = body;
                     // The whole response body is taken as the IP, without trimming or validation.
                     return address;

@@ -247,6 +247,8 @@ namespace QuakeWarsPowerAdmin.Tests
             ui.Do(() => box.Text = "set g_testValue 1");
             w.Click("buttonSend");
             Assert.EndsWith("rcon command successful.\n", ui.Do(() => console.Text));
+            ui.Do(() => console.Select(console.Text.Length - 10, 5));
+            Assert.NotEqual(ui.Do(() => console.BackColor), ui.Do(() => console.SelectionColor));
 
             ui.Do(() => w.Main.connected = false);
             ui.Do(() => box.Text = "echo unsent");
@@ -466,6 +468,9 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.NotNull(ui.CloseDialog(DialogResult.Yes));
             Assert.True(w.Gs.WaitForOutput("Shutting down server"));
             Assert.True(TestEnv.WaitUntil(() => w.Gs.Process.HasExited, 5000));
+            w.Click("buttonUpdatePlayers");
+            var ping = w.Get<ToolStripStatusLabel>("toolStripStatusLabelPing");
+            Assert.True(ui.WaitFor(() => ping.Text == "Ping timeout" || ping.Text == "Ping Game Server down"));
         }
 
         [Fact]

@@ -279,6 +279,18 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.DoesNotContain(sent, l => l.StartsWith("si_motd_1 ") || l.StartsWith("si_name ") || l.StartsWith("es_"));
             Assert.False(w.Ui.Do(() => w.Get<Panel>("panelCompetition").Enabled || w.Get<Panel>("panelPro").Enabled));
 
+            // The download page's Test answers each time it is clicked.
+            using (var web = new WebServer(TestEnv.Root))
+            {
+                w.Ui.Do(() => c("textBoxDownloadURL").Text = "http://127.0.0.1:" + web.Port + "/");
+                for (int i = 0; i < 3; i++)
+                {
+                    w.Ui.Do(() => c("labelDlTest").Text = "");
+                    w.PostClick("buttonDlTest");
+                    Assert.True(w.Ui.WaitFor(() => c("labelDlTest").Text == "Server responding", 10000));
+                }
+            }
+
             // The next refresh reads every value back from the stand-in.
             foreach (var s in settings)
                 w.Ui.Do(() => SetValue(c(s.Item1), Other(c(s.Item1), s.Item2)));

@@ -218,8 +218,12 @@ namespace QuakeWarsPowerAdmin.Tests
             {
                 var ucon = ((FormEasyRemote)ui.Form).frmUconControl;
                 ui.Do(() => ucon.Show());
-                ui.Do(() => ucon.buttonGetExternalIP.PerformClick());
-                Assert.Equal("127.0.0.1", ui.Do(() => ucon.textBoxExternalIP.Text));
+                for (int i = 0; i < 3; i++)
+                {
+                    ui.Do(() => ucon.textBoxExternalIP.Text = "");
+                    ui.Post(() => ucon.buttonGetExternalIP.PerformClick());
+                    Assert.True(ui.WaitFor(() => ucon.textBoxExternalIP.Text == "127.0.0.1", 10000));
+                }
                 Assert.Equal("127.0.0.1", ucon.externalIP);
 
                 web.Dispose();
