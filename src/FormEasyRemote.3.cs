@@ -488,13 +488,18 @@ namespace QuakeWarsPowerAdmin
 
         private void buttonUconRemove_Click(object sender, EventArgs e)
         {
-            // The entry list is re-read after each deletion, while the loop continues with the
-            // indices of the original selection.
+            // The selected slots are taken first and deleted from the last one, as the server
+            // renumbers the entries after each deletion; the list is re-read once at the end.
+            var slots = new System.Collections.Generic.List<string>();
             foreach (var item in listViewUCon.SelectedIndices)
             {
-                SendCommand("pb_sv_ucondel " + listViewUCon.Items[(int)item].Text);
-                getUcon();
+                slots.Insert(0, listViewUCon.Items[(int)item].Text);
             }
+            foreach (var slot in slots)
+            {
+                SendCommand("pb_sv_ucondel " + slot);
+            }
+            getUcon();
         }
 
         private void buttonUconClear_Click(object sender, EventArgs e)

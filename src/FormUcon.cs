@@ -161,7 +161,8 @@ namespace QuakeWarsPowerAdmin
                         pbEulaCheck.EnableRaisingEvents = true; // enable getting exit event.
                         pbEulaCheck.Exited += ProcessEula_Exited;
 
-                        pbEulaCheck.StartInfo.FileName = "pbucon.exe";
+                        // The same full path as the main client, so mono finds and runs it as well.
+                        pbEulaCheck.StartInfo.FileName = Path.GetFullPath(Path.Combine("PBUCON", "pbucon.exe"));
                         pbEulaCheck.StartInfo.Arguments = "server=1  myaddr=1 login=1 password=1";
                         pbEulaCheck.StartInfo.WorkingDirectory = "PBUCON";
                         pbEulaCheck.Start();
@@ -596,6 +597,7 @@ namespace QuakeWarsPowerAdmin
         {
             try
             {
+                bool deleted = false;
                 foreach (ListViewItem item in main.listViewUCon.Items)
                 {
                     // Only rows whose fourth column matches this form's username are deleted. The
@@ -603,7 +605,13 @@ namespace QuakeWarsPowerAdmin
                     if (item.SubItems[3].Text == textBoxUsername.Text) // there can be other users.
                     {
                         main.SendCommand("pb_sv_ucondel " + item.Text);
+                        deleted = true;
                     }
+                }
+                // The server renumbers its entries after a deletion, so the list is read again.
+                if (deleted)
+                {
+                    main.getUcon();
                 }
             }
             catch (Exception)

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using QuakeWarsPowerAdmin.Properties;
 using Xunit;
@@ -23,6 +24,7 @@ namespace QuakeWarsPowerAdmin.Tests
         public static Ui Start(GameServer gs, Action settings = null)
         {
             Environment.CurrentDirectory = TestEnv.ProgramDir;
+            AcceptAgreement();
             TestEnv.UseProfile(gs, "ucon");
             var ui = Ui.Start(() =>
             {
@@ -47,6 +49,23 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.True(ui.WaitFor(() => main.frmUconControl.uconUse, 30000));
             Idle(ui);
             return ui;
+        }
+
+        /// <summary>
+        /// PunkBuster's licence agreement, accepted the way a user does for the tests that need
+        /// streaming: the ucon client (stand-in) is run with the agreement arguments of the ucon
+        /// window and "I Agree" is typed on its input; it records the acceptance beside itself.
+        /// </summary>
+        public static void AcceptAgreement()
+        {
+            var psi = new ProcessStartInfo(Path.GetFullPath(Path.Combine("PBUCON", "pbucon.exe")), "server=1  myaddr=1 login=1 password=1");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardInput = psi.RedirectStandardOutput = true;
+            using (var p = Process.Start(psi))
+            {
+                p.StandardInput.WriteLine("I Agree");
+                Assert.Contains("The agreement was accepted.", p.StandardOutput.ReadToEnd());
+            }
         }
 
         /// <summary>Waits until the main window's background reads are done.</summary>
@@ -103,6 +122,12 @@ namespace QuakeWarsPowerAdmin.Tests
             return TestEnv.Get<RichTextBox>(ucon, "richTextBoxOutput").Text;
         }
 
+        [DllImport("libc")] static extern int pipe(int[] fds);
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int to);
+        [DllImport("libc")] static extern int close(int fd);
+        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buf, IntPtr count);
+
         [Fact]
         public void ConnectStreamsServerLinesAndHitches_DisconnectEndsIt()
         {
@@ -111,8 +136,23 @@ namespace QuakeWarsPowerAdmin.Tests
             {
                 var main = (FormEasyRemote)ui.Form;
                 var ucon = main.frmUconControl;
+                // A new user: until the licence agreement is accepted the client asks for it and
+                // ends. After OK the window starts it in its agreement mode on the program's own
+                // console (here a pipe), where the user types "I Agree" once the attempt is over.
+                string record = Path.Combine("PBUCON", "pbucon.eula");
+                File.Delete(record);
+                int[] console = new int[2];
+                int stdin = dup(0);
+                Assert.True(pipe(console) == 0 && dup2(console[0], 0) == 0);
                 ui.Do(() => TestEnv.Get<ToolStripMenuItem>(main, "punkbusterUconToolStripMenuItem").PerformClick());
                 ui.Do(() => ucon.buttonUconConnect.PerformClick());
+                Assert.Contains("You must accept PunkBuster End User License Agreement", ui.CloseDialog(DialogResult.OK, 10000));
+                Assert.True(gs.WaitForOutput("rcon: echo QWPA Ucon Test"));
+                Assert.False(ucon.uconIsStreaming || File.Exists(record));
+                write(console[1], System.Text.Encoding.ASCII.GetBytes("I Agree\n"), (IntPtr)8);
+                Assert.True(TestEnv.WaitUntil(() => File.Exists(record)));
+                dup2(stdin, 0);
+                Array.ForEach(new[] { stdin, console[0], console[1] }, fd => close(fd));
                 Assert.True(gs.WaitForOutput("rcon: pb_sv_uconadd 2 127.0.0.1 qwpa uconpw"));
                 Assert.True(gs.WaitForOutput("ucon: qwpa from 127.0.0.1:" + ucon.extPort));
                 Assert.True(ui.WaitFor(() => main.toolStripStatusLabelUcon.Text == "Ucon streaming", 20000));
@@ -127,8 +167,9 @@ namespace QuakeWarsPowerAdmin.Tests
                 var graph = (System.Drawing.Bitmap)ui.Do(() => main.toolStripStatusLabelHitch.Image);
                 Assert.Contains(System.Drawing.Color.Red.ToArgb(), Enumerable.Range(0, 90).Select(x => graph.GetPixel(x, 14).ToArgb()));
 
+                int mark = gs.Output.Count;
                 ui.Do(() => ucon.buttonUconConnect.PerformClick());
-                Assert.True(gs.WaitForOutput("rcon: pb_sv_ucondel 1"));
+                Assert.True(TestEnv.WaitUntil(() => gs.Output.Skip(mark).Contains("rcon: pb_sv_ucondel 1")));
                 Assert.True(ui.WaitFor(() => ucon.processUcon == null && !Running(client) && main.toolStripStatusLabelUcon.Text != "Ucon streaming"));
                 Assert.Equal("Connect Ucon", ui.Do(() => ucon.buttonUconConnect.Text));
             }
@@ -150,6 +191,7 @@ namespace QuakeWarsPowerAdmin.Tests
                 Connected.Click(ui, ucon, "buttonUconAddEntry");
                 Assert.True(gs.WaitForOutput("rcon: pb_sv_uconadd 2 127.0.0.1 qwpa uconpw"));
                 Assert.True(ui.WaitFor(() => main.listViewUCon.Items.Cast<ListViewItem>().Any(i => i.SubItems[3].Text == "qwpa")));
+                ui.Do(() => { main.SendCommand("pb_sv_uconadd 1 127.0.0.1 second pw"); main.getUcon(); });
 
                 Connected.Click(ui, ucon, "buttonStartUcon");
                 Assert.True(gs.WaitForOutput("streaming console to 127.0.0.1:" + ucon.extPort));
@@ -165,8 +207,11 @@ namespace QuakeWarsPowerAdmin.Tests
                 Connected.Click(ui, ucon, "buttonUconClose");
                 Assert.True(ui.WaitFor(() => ucon.processUcon == null && !Running(client)));
 
+                // A second press finds no entry of this login left and deletes nothing.
+                Connected.Click(ui, ucon, "buttonUconRemoveEntry");
                 Connected.Click(ui, ucon, "buttonUconRemoveEntry");
                 Assert.True(gs.WaitForOutput("rcon: pb_sv_ucondel 1"));
+                Assert.Equal("second", ui.Do(() => main.listViewUCon.Items.Cast<ListViewItem>().Single().SubItems[3].Text));
             }
         }
 
@@ -314,15 +359,29 @@ namespace QuakeWarsPowerAdmin.Tests
                     frm.textBoxUconPassword.Text = "pw3";
                 });
                 Connected.Click(ui, frm, "buttonUconOK");
-                Assert.Equal(new[] { "carl", "dave" }, names());
+                ui.Do(() => { main.SendCommand("pb_sv_uconadd 0 127.0.0.1 erin pw4"); main.getUcon(); });
+                Assert.Equal(new[] { "carl", "dave", "erin" }, names());
 
-                ui.Do(() => main.listViewUCon.Items[0].Selected = true);
+                ui.Do(() => main.listViewUCon.Items[0].Selected = main.listViewUCon.Items[2].Selected = true);
                 Connected.Click(ui, main, "buttonUconRemove");
                 Assert.Equal(new[] { "dave" }, names());
 
                 Connected.Click(ui, main, "buttonUconClear");
                 Assert.True(gs.WaitForOutput("rcon: pb_sv_UconEmpty"));
                 Assert.Empty(names());
+            }
+        }
+
+        [Fact]
+        public void ActivateUconTurnsTheServersUconSupportOn()
+        {
+            using (var w = new SettingsWindow(new[] { "\nucon 1", "\nucon 0" }, ""))
+            {
+                Func<bool> on = () => w.Cvar("pb_sv_uconadd").Contains("invalid specification");
+                Assert.False(on() || w.Ui.Do(() => w.Get<GroupBox>("groupBoxUCon").Enabled));
+                w.PostClick("buttonActivateUcon");
+                Assert.Contains("Enable Punkbuster ucon beta support?", w.Answer(DialogResult.Yes));
+                Assert.True(on() && w.Ui.Do(() => w.Get<GroupBox>("groupBoxUCon").Enabled) && w.WaitIdle());
             }
         }
 

@@ -52,6 +52,8 @@ namespace GameServer
         public readonly List<TvClient> TvClients = new List<TvClient>();
         public readonly List<UconEntry> Ucon = new List<UconEntry>();
         public bool Tv, Ranked, Running, Paused, Quit;
+        /// <summary>PunkBuster's ucon support: on with pbucon.use written and PunkBuster restarted.</summary>
+        public bool UconOn;
         public int OsMask = 7;
         public string PbVersion = "";
         /// <summary>Console sink: every line the server prints.</summary>
@@ -130,6 +132,7 @@ namespace GameServer
                 {
                     case "server":
                         if (t[0] == "ranked") Ranked = t[1] == "1";
+                        if (t[0] == "ucon") UconOn = t[1] == "1";
                         if (t[0] == "osmask") OsMask = int.Parse(t[1]);
                         if (t[0] == "pbversion") PbVersion = t[1];
                         break;
@@ -719,6 +722,8 @@ namespace GameServer
                 return;
             }
             List<Player> humans = Players.Where(x => !x.Bot).OrderBy(x => x.Slot).ToList();
+            if (name.StartsWith("pb_sv_ucon") && !UconOn)
+                name = "unknown";
             switch (name)
             {
                 case "pb_sv_plist":
@@ -748,6 +753,7 @@ namespace GameServer
                     break;
                 case "pb_sv_restart":
                     PbPrint("Restarting PunkBuster Server");
+                    UconOn = UconOn || Files.ContainsKey("pb/pbucon.use");
                     break;
                 case "pb_sv_writecfg":
                     string file = "pb/" + (t.Count > 1 ? t[1] : "pbsv.cfg");

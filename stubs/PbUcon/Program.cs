@@ -1,7 +1,11 @@
 // Stand-in for the PunkBuster UCON client (pbucon.exe), which can't be had.
 // It only does what QuakeWars Power Admin's ucon window relies on: it asks the game server
 // (its stand-in, stubs/GameServer) for the log stream, prints every streamed line to standard
-// output, and passes on what arrives on its local command port. It never shows a licence.
+// output, and passes on what arrives on its local command port.
+// Like the real client it keeps PunkBuster's licence: until the agreement has been accepted it
+// prints the agreement line and exits without streaming. Started with the agreement arguments
+// (server=1 myaddr=1 login=1 password=1) it shows the agreement on its console and records the
+// acceptance beside itself (pbucon.eula) only when "I Agree" is typed on its standard input.
 //
 // Usage: pbucon.exe server=<host:port> myaddr=<ip:port> login=<user> password=<pw> UDPlistenPort=<port>
 //
@@ -44,6 +48,27 @@ namespace PbUcon
             }
 
             string serverArg, myaddrArg, listenArg;
+            string eula = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pbucon.eula");
+            if (arg.TryGetValue("server", out serverArg) && serverArg == "1")
+            {
+                Print("PunkBuster End User License Agreement");
+                Print("(The ucon client stand-in shows no licence text of its own.)");
+                Print("Type \"I Agree\" to accept the agreement:");
+                if ((Console.In.ReadLine() ?? "").Trim() != "I Agree")
+                {
+                    Print("The agreement was not accepted.");
+                    return 3;
+                }
+                File.WriteAllText(eula, "I Agree" + Environment.NewLine);
+                Print("The agreement was accepted.");
+                return 0;
+            }
+            if (!File.Exists(eula))
+            {
+                Print("You must accept the PunkBuster End User License Agreement first: run pbucon.exe server=1 myaddr=1 login=1 password=1");
+                return 3;
+            }
+
             arg.TryGetValue("login", out login);
             arg.TryGetValue("password", out password);
             if (!arg.TryGetValue("server", out serverArg) || !arg.TryGetValue("myaddr", out myaddrArg)
