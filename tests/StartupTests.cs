@@ -31,15 +31,44 @@ namespace QuakeWarsPowerAdmin.Tests
         [Fact]
         public void ProgramStartsToItsMainWindow_AndSettingsAtTheirDefaultsComeBackAtTheNextStart()
         {
-            // A new user: no saved settings, but for the version check, which would reach out.
-            foreach (string dir in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "QuakeWarsPowerAdmin.Tests*", SearchOption.AllDirectories))
-                Directory.Delete(dir, true);
+            // A new user: no saved settings, but a ucon login, and the version check and online
+            // stats, which would reach out, off.
+            foreach (var dir in Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)).GetDirectories("QuakeWarsPowerAdmin.Tests*", SearchOption.AllDirectories))
+                dir.Delete(true);
             Settings.Default.Reload();
-            Settings.Default.CheckVersion = false;
+            Settings.Default.CheckVersion = Settings.Default.GlobalStats = false;
+            Settings.Default.UconUsername = "qwpa";
+            Settings.Default.UconPassword = "uconpw";
+            Settings.Default.UconExternalIp = "127.0.0.1";
+            Settings.Default.Save();
             RunProgram(main => { });
             Settings.Default.Reload();
             Assert.Equal(new[] { "58935", "33333", "203.0.113.10" },
                 new[] { Settings.Default.UconCommandPort, Settings.Default.UconExternalPort, Settings.Default.ProgsHost });
+
+            // At the second start Connect Ucon reaches the server on those ports.
+            Environment.CurrentDirectory = TestEnv.ProgramDir;
+            Connected.AcceptAgreement();
+            using (var gs = TestEnv.StartGameServer())
+            {
+                TestEnv.UseProfile(gs);
+                RunProgram(main =>
+                {
+                    main.Invoke((Action)(() =>
+                    {
+                        main.frmServer.Show();
+                        main.frmServer.treeViewServer.SelectedNode = main.frmServer.treeViewServer.Nodes[0];
+                    }));
+                    main.BeginInvoke((Action)(() => TestEnv.Get<Button>(main.frmServer, "buttonConnect").PerformClick()));
+                    Assert.True(TestEnv.WaitUntil(() => main.connected && main.frmUconControl.uconUse, 30000));
+                    main.Invoke((Action)(() =>
+                    {
+                        TestEnv.Get<ToolStripMenuItem>(main, "punkbusterUconToolStripMenuItem").PerformClick();
+                        main.frmUconControl.buttonUconConnect.PerformClick();
+                    }));
+                    Assert.True(gs.WaitForOutput("ucon: qwpa from 127.0.0.1:33333"));
+                });
+            }
         }
 
         [Fact]
