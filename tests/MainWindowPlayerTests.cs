@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using QuakeWarsPowerAdmin.Properties;
 using Xunit;
@@ -449,6 +454,71 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.Equal("[QW]Bravo", copy("copyNameToolStripMenuItem"));
             Assert.Equal("Bravo", copy("copyNickToolStripMenuItem"));
             Assert.Equal("[QW]Bravo;63;Strogg;Player;85;7;9", copy("copyAllToolStripMenuItem"));
+        }
+
+        [Fact]
+        public void GlobalStatsShowEachPlayersRankAndClanFromTheStatsSite()
+        {
+            // the stats site's replies come from stubs/web, through a proxy on this machine
+            var site = new TcpListener(IPAddress.Loopback, 0);
+            site.Start();
+            new Thread(() => AnswerFromStubsWeb(site)) { IsBackground = true }.Start();
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)site.LocalEndpoint).Port);
+            Settings.Default.GlobalStats = true;
+            try
+            {
+                w.Click("buttonUpdatePlayers");
+                Func<string, string, string> stat = (player, column) => ui.Do(() => w.Grid.Columns.Contains(column)
+                    ? w.Grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Value.ToString() == player).Select(r => r.Cells[column].Value.ToString()).FirstOrDefault()
+                    : null);
+                Assert.True(TestEnv.WaitUntil(() => stat("Alpha", "Military Rank") == "Sergeant" && stat("Charlie=TAG=", "Military Rank") == "Private"
+                    && stat("Delta Echo", "Military Rank") == "Not Available", 40000), "stats of Alpha, Charlie and Delta Echo");
+                Assert.Equal("Test Clan", stat("Alpha", "Clan"));
+            }
+            finally
+            {
+                Settings.Default.GlobalStats = false;
+                WebRequest.DefaultWebProxy = proxy;
+                site.Stop();
+            }
+        }
+
+        /// <summary>Answers each proxied request by the file of stubs/web at its path, 404 where there is none.</summary>
+        static void AnswerFromStubsWeb(TcpListener site)
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = site.AcceptTcpClient();
+                }
+                catch (Exception)
+                {
+                    return; // the listener was stopped
+                }
+                try
+                {
+                    using (client)
+                    using (var stream = client.GetStream())
+                    {
+                        var head = new StreamReader(stream, Encoding.ASCII);
+                        var path = Uri.UnescapeDataString(new Uri(head.ReadLine().Split(' ')[1]).AbsolutePath);
+                        while (!string.IsNullOrEmpty(head.ReadLine())) { }
+                        var file = Path.Combine(TestEnv.Root, "stubs", "web" + path);
+                        var body = File.Exists(file) ? File.ReadAllBytes(file) : new byte[0];
+                        var status = File.Exists(file) ? "200 OK\r\nContent-Type: text/xml" : "404 Not Found";
+                        var reply = Encoding.ASCII.GetBytes("HTTP/1.0 " + status + "\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                        stream.Write(reply, 0, reply.Length);
+                        stream.Write(body, 0, body.Length);
+                    }
+                }
+                catch (IOException)
+                {
+                    // the program gave up on this request
+                }
+            }
         }
     }
 

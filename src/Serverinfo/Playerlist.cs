@@ -288,7 +288,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
 
                 if (responce != null)
                 {
-                    Stream s = responce.GetResponseStream();
+                    using (Stream s = responce.GetResponseStream())
                     using (XmlReader reader = XmlReader.Create(s))
                     {
                         for (int i = 0; i < lPlayerInfo.Count; i++)
@@ -370,7 +370,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
 
                 if (response != null)
                 {
-                    Stream s = response.GetResponseStream();
+                    using (Stream s = response.GetResponseStream())
                     using (XmlReader reader = XmlReader.Create(s))
                     {
                         for (int i = 0; i < lPlayerInfo.Count; i++)
