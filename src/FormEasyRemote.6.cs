@@ -538,7 +538,8 @@ namespace QuakeWarsPowerAdmin
                 // yellow when any did, and red when any single hitch is over 66 ms (1000/15).
                 if (pen.Color == Color.Green)
                     pen = new Pen(Color.Yellow);
-                hitch = frmUconControl.hitchQueue.Dequeue();
+                // The ucon output thread fills the queue, so it is taken from under its lock.
+                lock (frmUconControl.hitchQueue) hitch = frmUconControl.hitchQueue.Dequeue();
                 sum += hitch;
                 if (hitch > (1000 / 15))
                     pen = new Pen(Color.Red);

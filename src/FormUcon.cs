@@ -72,8 +72,8 @@ namespace QuakeWarsPowerAdmin
         /// </summary>
         private void startUcon()
         {
-            // Only one client process is kept. ProcessUcon_Exited sets the field back to null,
-            // which allows a new start.
+            // Only one client process is kept. ProcessUcon_Exited, or a failed start, sets the
+            // field back to null, which allows a new start.
             if (this.processUcon != null)
             {
                 return; // already running.
@@ -113,7 +113,17 @@ namespace QuakeWarsPowerAdmin
             this.processUcon.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; // hide the window (although there is none) for safety.
 
             // start the process.
-            this.processUcon.Start();
+            try
+            {
+                this.processUcon.Start();
+            }
+            catch (Exception)
+            {
+                // A process that never started raises no Exited.
+                this.processUcon.Dispose();
+                this.processUcon = null;
+                throw;
+            }
             // BeginOutputReadLine requires RedirectStandardOutput and a started process, so it
             // must follow Start.
             this.processUcon.BeginOutputReadLine(); // start it's output handler.
@@ -197,7 +207,7 @@ namespace QuakeWarsPowerAdmin
                     string StringHitch = outLine.Data.Replace("->hitch (", "").Replace(" msec)", "");
                     try
                     {
-                        hitchQueue.Enqueue(int.Parse(StringHitch));
+                        lock (hitchQueue) hitchQueue.Enqueue(int.Parse(StringHitch));
                     }
                     catch (Exception)
                     {
@@ -206,7 +216,8 @@ namespace QuakeWarsPowerAdmin
                 }
 
                 // add it to the output queue.
-                uconQueue.Enqueue(outLine.Data);
+                // The output thread fills the queues while UI timers empty them, hence the locks.
+                lock (uconQueue) uconQueue.Enqueue(outLine.Data);
 
                 if (main.ircBotRun)
                 {
@@ -322,10 +333,13 @@ namespace QuakeWarsPowerAdmin
                 }
 
                 // Every queued line is drained on each 200 ms tick, so bursts appear together.
-                while (uconQueue.Count > 0)
+                lock (uconQueue)
                 {
-                    richTextBoxOutput.AppendText(uconQueue.Dequeue() + "\n");
-                    richTextBoxOutput.ScrollToCaret();
+                    while (uconQueue.Count > 0)
+                    {
+                        richTextBoxOutput.AppendText(uconQueue.Dequeue() + "\n");
+                        richTextBoxOutput.ScrollToCaret();
+                    }
                 }
             }
             catch (Exception ex)
@@ -450,9 +464,11 @@ namespace QuakeWarsPowerAdmin
                 this.Cursor = Cursors.Default;
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // shit happens.
+                // reported like the display timer's errors; the wait cursors set for the connect end here.
+                main.ErrorMessage(ex.Message);
+                this.Cursor = main.Cursor = Cursors.Default;
                 return false;
             }
         }
@@ -697,9 +713,10 @@ namespace QuakeWarsPowerAdmin
                     string body = reader.ReadToEnd();
                     reader.Close();
                     response.Close();
-                    string address = body;
-                    // The whole response body is taken as the IP, without trimming or validation.
-                    return address;
+                    string address = body.Trim();
+                    // The body goes into a server command and the client's arguments, so only an IP
+                    // address is taken.
+                    return IPAddress.TryParse(address, out IPAddress parsed) ? parsed.ToString() : "Error";
                 }
                 return "Error";
             }

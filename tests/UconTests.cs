@@ -193,6 +193,17 @@ namespace QuakeWarsPowerAdmin.Tests
                 Assert.True(ui.WaitFor(() => main.listViewUCon.Items.Cast<ListViewItem>().Any(i => i.SubItems[3].Text == "qwpa")));
                 ui.Do(() => { main.SendCommand("pb_sv_uconadd 1 127.0.0.1 second pw"); main.getUcon(); });
 
+                // A client that could not be started is started by the next press.
+                string exe = Path.Combine("PBUCON", "pbucon.exe");
+                File.Move(exe, exe + ".off");
+                try
+                {
+                    Assert.ThrowsAny<Exception>(() => Connected.Click(ui, ucon, "buttonStartUcon"));
+                }
+                finally
+                {
+                    File.Move(exe + ".off", exe);
+                }
                 Connected.Click(ui, ucon, "buttonStartUcon");
                 Assert.True(gs.WaitForOutput("streaming console to 127.0.0.1:" + ucon.extPort));
                 int client = ucon.processUcon.Id;
