@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuakeWarsPowerAdmin.Properties;
@@ -48,8 +49,13 @@ namespace QuakeWarsPowerAdmin.Tests
         [Fact]
         public void BothDecodersReadPlayersBotsTagsAndTheTrailer()
         {
-            using (var gs = TestEnv.StartGameServer())
+            // a name and a tag end with the colour marker; the spectator's team is named
+            var data = Path.GetTempFileName();
+            File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "gameserver.data"))
+                .Replace("\"Gunner\"", "\"Gunner^\"").Replace("\"[QW]\"", "\"[QW]^\"").Replace("0 0 \"\" 0 0 0", "0 0 spectators 0 0 0"));
+            using (var gs = TestEnv.StartGameServer(args: "--data \"" + data + "\""))
             {
+                File.Delete(data);
                 TestEnv.UseProfile(gs);
                 Rcon(gs).Send("admin startMatch", true);
                 using (var ui = Ui.Start(() => new FormEasyRemote()))
@@ -66,6 +72,7 @@ namespace QuakeWarsPowerAdmin.Tests
                         Assert.Equal("=TAG=", list["Charlie"].Tag);
                         Assert.True(list["Charlie"].TagAfter);
                         Assert.Equal(80, list["Delta Echo"].Ping);
+                        Assert.Equal(5, list["Delta Echo"].Number);
                         Assert.Contains("Running", Label(ui, "labelMapGameState"));
                         Assert.Contains("Objective", Label(ui, "labelMapRule"));
                         Assert.Contains("salvage", Label(ui, "labelMapNext"));
@@ -78,6 +85,7 @@ namespace QuakeWarsPowerAdmin.Tests
                     Assert.Equal("GDF", ext["Alpha"].Team);
                     Assert.Equal("Strogg", ext["Bravo"].Team);
                     Assert.Equal("Spectators", ext["Delta Echo"].Team);
+                    Assert.Equal(0, ext["Delta Echo"].Kills);
                     Assert.Equal(120.5m, ext["Alpha"].XP);
                     Assert.Equal(12, ext["Alpha"].Kills);
                     Assert.Equal(9, ext["Bravo"].Deaths);

@@ -134,18 +134,18 @@ namespace QuakeWarsPowerAdmin.Serverinfo
 
                 //remove color codes
                 int index = -1;
-                // Removes each '^' together with the character after it. A '^' at the very end
-                // throws, because Remove(index, 2) runs past the string.
+                // Removes each '^' together with the character after it; a '^' at the very end
+                // is removed alone.
                 do
                 {
-                    if (index != -1) name = name.Remove(index, 2);
+                    if (index != -1) name = name.Remove(index, Math.Min(2, name.Length - index));
                     index = name.IndexOf('^');
                 }
                 while (index != -1);
                 index = -1;
                 do
                 {
-                    if (index != -1) tag = tag.Remove(index, 2);
+                    if (index != -1) tag = tag.Remove(index, Math.Min(2, tag.Length - index));
                     index = tag.IndexOf('^');
                 }
                 while (index != -1);
@@ -156,9 +156,8 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 PlayerInfo player = playerlist[name];
                 //Available information
                 player.Number = playerCounter;
-                // Sets PlayerNumber to counter+1 and moves the counter forward at the same time.
-                // As a result, Number goes 1, 3, 5 … across rows.
-                player.PlayerNumber = playerCounter = playerCounter + 1;
+                // PlayerNumber is the slot byte from the reply, as in playerListUpdateExt.
+                player.PlayerNumber = CurrentPlayerIndex;
                 player.Name = name;
                 player.Ping = ping;
                 player.Type = Type;
@@ -288,14 +287,14 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 int index = -1;
                 do
                 {
-                    if (index != -1) name = name.Remove(index, 2);
+                    if (index != -1) name = name.Remove(index, Math.Min(2, name.Length - index));
                     index = name.IndexOf('^');
                 }
                 while (index != -1);
                 index = -1;
                 do
                 {
-                    if (index != -1) tag = tag.Remove(index, 2);
+                    if (index != -1) tag = tag.Remove(index, Math.Min(2, tag.Length - index));
                     index = tag.IndexOf('^');
                 }
                 while (index != -1);
@@ -303,8 +302,8 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 PlayerInfo player = playerlist[name];
                 //Available information
                 player.Number = debugCounter;
-                // Unlike playerListUpdate, PlayerNumber here is the slot byte from the reply. The
-                // XP block below looks players up by that slot.
+                // PlayerNumber is the slot byte from the reply. The XP block below looks players up
+                // by that slot.
                 player.PlayerNumber = CurrentPlayerIndex;
                 player.Name = name;
                 player.Ping = ping;
@@ -370,12 +369,12 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                         case "strogg":
                             team = "Strogg";
                             break;
-                        // An unknown team name is treated as spectators. nameEnd is reset so the
-                        // read continues just one byte after the team start.
+                        // An unknown team name is treated as spectators. An empty team ends at its
+                        // first byte, so nameEnd is reset to read on just one byte after it.
                         case "spectators":
                         default:
                             team = "Spectators";
-                            nameEnd = nameIndex;
+                            if (receiveBytes[nameIndex] == 0) nameEnd = nameIndex;
                             break;
                     }
                     tmpPlayer.Team = team;
