@@ -235,7 +235,7 @@ namespace QuakeWarsPowerAdmin.Tests
         public void ClickOnTheDeathHeaderSortsByDeaths()
         {
             ui.Do(() => TestEnv.Call(w.Grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(w.Grid.Columns["Death"].Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0))));
-            Assert.Equal(new[] { "9", "5", "4", "2", "0" }, ui.Do(() => w.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Death"].Value.ToString()).ToArray()));
+            Assert.Equal(new[] { "0", "2", "4", "5", "9" }, ui.Do(() => w.Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Death"].Value.ToString()).ToArray()));
         }
 
         [Fact]

@@ -49,10 +49,10 @@ namespace QuakeWarsPowerAdmin.Tests
         [Fact]
         public void BothDecodersReadPlayersBotsTagsAndTheTrailer()
         {
-            // a name and a tag end with the colour marker; the spectator's team is named
+            // a short tag; a name and a tag end with the colour marker; the spectator's team is named
             var data = Path.GetTempFileName();
             File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "gameserver.data"))
-                .Replace("\"Gunner\"", "\"Gunner^\"").Replace("\"[QW]\"", "\"[QW]^\"").Replace("0 0 \"\" 0 0 0", "0 0 spectators 0 0 0"));
+                .Replace("\"Gunner\"", "\"Gunner^\"").Replace("[QW]", "[Q]").Replace("\"=TAG=\"", "\"=TAG=^\"").Replace("0 0 \"\" 0 0 0", "0 0 spectators 0 0 0"));
             using (var gs = TestEnv.StartGameServer(args: "--data \"" + data + "\""))
             {
                 File.Delete(data);
@@ -67,7 +67,7 @@ namespace QuakeWarsPowerAdmin.Tests
                         Assert.Equal("Player", list["Alpha"].Type);
                         Assert.Equal(48, list["Alpha"].Ping);
                         Assert.Equal("Bot", list["Gunner"].Type);
-                        Assert.Equal("[QW]", list["Bravo"].Tag);
+                        Assert.Equal("[Q]", list["Bravo"].Tag);
                         Assert.False(list["Bravo"].TagAfter);
                         Assert.Equal("=TAG=", list["Charlie"].Tag);
                         Assert.True(list["Charlie"].TagAfter);

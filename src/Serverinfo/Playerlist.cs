@@ -223,15 +223,20 @@ namespace QuakeWarsPowerAdmin.Serverinfo
         {
             get
             {
-                int index = IndexOf(playerName);
-                // An unknown name yields a fresh PlayerInfo that is not in the list, so setting a
-                // property on it, such as StatsMilit, changes nothing stored.
-                PlayerInfo info = new PlayerInfo();
-                if (index != -1)
+                // The stats callbacks look players up on pool threads while the UI thread adds
+                // and sorts them, so the list is used under its lock.
+                lock (lPlayerInfo)
                 {
-                    info = lPlayerInfo[index];
+                    int index = IndexOf(playerName);
+                    // An unknown name yields a fresh PlayerInfo that is not in the list, so setting
+                    // a property on it, such as StatsMilit, changes nothing stored.
+                    PlayerInfo info = new PlayerInfo();
+                    if (index != -1)
+                    {
+                        info = lPlayerInfo[index];
+                    }
+                    return info;
                 }
-                return info;
             }
             set
             {
@@ -255,7 +260,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                     if (info.Name == null || info.Name == string.Empty)
                         return;
 
-                    lPlayerInfo.Add(info);
+                    lock (lPlayerInfo) lPlayerInfo.Add(info);
                     count++;
                 }
                 else
@@ -282,6 +287,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
 
                 if (responce.ContentType == null)
                 {
+                    responce.Close();
                     this[playerName].StatsMilit = "Not Available";
                     return;
                 }
@@ -290,6 +296,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 {
                     using (Stream s = responce.GetResponseStream())
                     using (XmlReader reader = XmlReader.Create(s))
+                    lock (lPlayerInfo)
                     {
                         for (int i = 0; i < lPlayerInfo.Count; i++)
                         {
@@ -364,6 +371,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
 
                 if (response.ContentType == null)
                 {
+                    response.Close();
                     this[playerName].StatsMilit = "Not Available";
                     return;
                 }
@@ -372,6 +380,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 {
                     using (Stream s = response.GetResponseStream())
                     using (XmlReader reader = XmlReader.Create(s))
+                    lock (lPlayerInfo)
                     {
                         for (int i = 0; i < lPlayerInfo.Count; i++)
                         {
@@ -449,10 +458,10 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                             // through statsCallback.
                             if (lPlayerInfo[i].StatsNr == "not queryed")
                             {
-                                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://stats.enemyterritory.com/search/" + name + "?xml=true");
+                                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://stats.enemyterritory.com/search/" + Uri.EscapeDataString(name) + "?xml=true");
                                 request.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
-                                request.Accept = "en-us";
-                                request.Headers["Acccept-Language"] = "*/*";
+                                request.Accept = "*/*";
+                                request.Headers["Accept-Language"] = "en-us";
 
                                 RequestState myRequestState = new RequestState();
                                 myRequestState.playerName = name;
@@ -463,8 +472,8 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                             {
                                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://stats.enemyterritory.com/profile/" + lPlayerInfo[i].StatsNr + "?xml=true");
                                 request.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
-                                request.Accept = "en-us";
-                                request.Headers["Acccept-Language"] = "*/*";
+                                request.Accept = "*/*";
+                                request.Headers["Accept-Language"] = "en-us";
 
                                 RequestState myRequestState = new RequestState();
                                 myRequestState.playerName = name;
@@ -652,14 +661,14 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                     bool result;
                     if (sortUp)
                     {
-                        // Ascending order asks whether the later item should come before the
-                        // earlier one. Passing (i, j) for descending reverses the question with
-                        // the same comparer.
-                        result = c(j, i);
+                        // Ascending order asks whether the earlier item is greater than the later
+                        // one. Passing (j, i) for descending reverses the question with the same
+                        // comparer.
+                        result = c(i, j);
                     }
                     else
                     {
-                        result = c(i, j);
+                        result = c(j, i);
                     }
                     if (result == true)
                     {
@@ -671,10 +680,13 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                         // the same item. Inserting b and then bj at i leaves bj at i and b at i+1,
                         // which shifts the items between them by one instead of doing a plain
                         // swap.
-                        lPlayerInfo.RemoveAt(j);
-                        lPlayerInfo.RemoveAt(i);
-                        lPlayerInfo.Insert(i, b);
-                        lPlayerInfo.Insert(i, bj);
+                        lock (lPlayerInfo)
+                        {
+                            lPlayerInfo.RemoveAt(j);
+                            lPlayerInfo.RemoveAt(i);
+                            lPlayerInfo.Insert(i, b);
+                            lPlayerInfo.Insert(i, bj);
+                        }
                     }
                 }
             }

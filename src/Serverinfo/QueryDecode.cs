@@ -102,7 +102,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                     // tagAfter is true when the byte just before the tag is not zero.
                     tagAfter = !(receiveBytes[nameEndIndex - 1] == 0);
                     int tagEndIndex = -1;
-                    for (int i = nameEndIndex + 4; i < receiveBytes.Length; i++)
+                    for (int i = nameEndIndex + 1; i < receiveBytes.Length; i++)
                     {
                         if (receiveBytes[i] == 0)
                         {
@@ -255,7 +255,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 {
                     tagAfter = !(receiveBytes[nameEndIndex - 1] == 0);
                     int tagEndIndex = -1;
-                    for (int i = nameEndIndex + 4; i < receiveBytes.Length; i++)
+                    for (int i = nameEndIndex + 1; i < receiveBytes.Length; i++)
                     {
                         if (receiveBytes[i] == 0)
                         {
