@@ -80,7 +80,7 @@ namespace QuakeWarsPowerAdmin.Tests
                         int timeleft = TestEnv.Get<int>(ui.Form, "timeleft");
                         Assert.InRange(timeleft, 19 * 60000, 20 * 60000);
                     }
-                    // The extended reply adds team, XP, kills and deaths; spectators send no team.
+                    // The extended reply adds team, XP, kills and deaths; the spectators team comes by name.
                     var ext = ((FormEasyRemote)ui.Form).playerlist;
                     Assert.Equal("GDF", ext["Alpha"].Team);
                     Assert.Equal("Strogg", ext["Bravo"].Team);
