@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuakeWarsPowerAdmin.Properties;
@@ -48,8 +49,13 @@ namespace QuakeWarsPowerAdmin.Tests
         [Fact]
         public void BothDecodersReadPlayersBotsTagsAndTheTrailer()
         {
-            using (var gs = TestEnv.StartGameServer())
+            // a short tag; a name and a tag end with the colour marker; the spectator's team is named
+            var data = Path.GetTempFileName();
+            File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "gameserver.data"))
+                .Replace("\"Gunner\"", "\"Gunner^\"").Replace("[QW]", "[Q]").Replace("\"=TAG=\"", "\"=TAG=^\"").Replace("0 0 \"\" 0 0 0", "0 0 spectators 0 0 0"));
+            using (var gs = TestEnv.StartGameServer(args: "--data \"" + data + "\""))
             {
+                File.Delete(data);
                 TestEnv.UseProfile(gs);
                 Rcon(gs).Send("admin startMatch", true);
                 using (var ui = Ui.Start(() => new FormEasyRemote()))
@@ -61,11 +67,12 @@ namespace QuakeWarsPowerAdmin.Tests
                         Assert.Equal("Player", list["Alpha"].Type);
                         Assert.Equal(48, list["Alpha"].Ping);
                         Assert.Equal("Bot", list["Gunner"].Type);
-                        Assert.Equal("[QW]", list["Bravo"].Tag);
+                        Assert.Equal("[Q]", list["Bravo"].Tag);
                         Assert.False(list["Bravo"].TagAfter);
                         Assert.Equal("=TAG=", list["Charlie"].Tag);
                         Assert.True(list["Charlie"].TagAfter);
                         Assert.Equal(80, list["Delta Echo"].Ping);
+                        Assert.Equal(5, list["Delta Echo"].Number);
                         Assert.Contains("Running", Label(ui, "labelMapGameState"));
                         Assert.Contains("Objective", Label(ui, "labelMapRule"));
                         Assert.Contains("salvage", Label(ui, "labelMapNext"));
@@ -73,11 +80,12 @@ namespace QuakeWarsPowerAdmin.Tests
                         int timeleft = TestEnv.Get<int>(ui.Form, "timeleft");
                         Assert.InRange(timeleft, 19 * 60000, 20 * 60000);
                     }
-                    // The extended reply adds team, XP, kills and deaths; spectators send no team.
+                    // The extended reply adds team, XP, kills and deaths; the spectators team comes by name.
                     var ext = ((FormEasyRemote)ui.Form).playerlist;
                     Assert.Equal("GDF", ext["Alpha"].Team);
                     Assert.Equal("Strogg", ext["Bravo"].Team);
                     Assert.Equal("Spectators", ext["Delta Echo"].Team);
+                    Assert.Equal(0, ext["Delta Echo"].Kills);
                     Assert.Equal(120.5m, ext["Alpha"].XP);
                     Assert.Equal(12, ext["Alpha"].Kills);
                     Assert.Equal(9, ext["Bravo"].Deaths);
