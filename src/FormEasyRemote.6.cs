@@ -55,10 +55,6 @@ namespace QuakeWarsPowerAdmin
             if (name == string.Empty) return;
             if (formWriteRemoteConfig.DialogResult == DialogResult.OK)
             {
-                // This runs before WriteConfig so that, when the setting is on, binds are left out
-                // of the written file.
-                if (Settings.Default.RemoveBinds)
-                    SendCommand("unbindall");
                 // The ".cfg" extension is appended before the overwrite check because the listed
                 // names include it. For example, "server" becomes "server.cfg" and then matches an
                 // existing entry.
@@ -69,6 +65,10 @@ namespace QuakeWarsPowerAdmin
                         if (cfgName == name)
                             if (MessageBox.Show("You really want to overwrite the config? This can result in problems, if this config is executed at server start. ", "QW Power Admin", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                 return;
+                // This runs before WriteConfig so that, when the setting is on, binds are left out
+                // of the written file.
+                if (Settings.Default.RemoveBinds)
+                    SendCommand("unbindall");
                 SendCommand("WriteConfig " + name);
                 // Reloads the remote config list so a newly written file shows up in the exec
                 // menu.
@@ -374,9 +374,7 @@ namespace QuakeWarsPowerAdmin
                 // The offsets skip the keyword plus one space: "spawnServer" is 11 characters, so
                 // 12 is added, and "si_rules" is 8 characters, so 9 is added.
                 int startMap = serverStart.IndexOf("spawnServer", StringComparison.CurrentCultureIgnoreCase) + 12;
-                int startRule = serverStart.IndexOf("si_rules", StringComparison.CurrentCultureIgnoreCase) + 9;
                 int startMapEnd = serverStart.IndexOf(";", startMap);
-                int startRuleEnd = serverStart.IndexOf(";", startRule);
                 // When there is no ";" after the map, the map name runs to the end of the string
                 // and is removed up to the end.
                 if (startMapEnd != -1)
@@ -387,7 +385,14 @@ namespace QuakeWarsPowerAdmin
                     serverStart = serverStart.Insert(startMap, "campaign_" + listBoxMaps.SelectedItem.ToString());
                 else
                     serverStart = serverStart.Insert(startMap, "maps/" + listBoxMaps.SelectedItem.ToString());
-                serverStart = serverStart.Remove(startRule, startRuleEnd - startRule);
+                // The rule is found after the map is replaced, so its offset also holds when it
+                // comes after the map; with no ";" after it, it runs to the end as well.
+                int startRule = serverStart.IndexOf("si_rules", StringComparison.CurrentCultureIgnoreCase) + 9;
+                int startRuleEnd = serverStart.IndexOf(";", startRule);
+                if (startRuleEnd != -1)
+                    serverStart = serverStart.Remove(startRule, startRuleEnd - startRule);
+                else
+                    serverStart = serverStart.Remove(startRule);
                 serverStart = serverStart.Insert(startRule, "sdGameRules" + comboBoxMapsRule.Text);
                 SendCommand("g_nextMap \"" + serverStart + "\"");
                 return;
@@ -537,11 +542,11 @@ namespace QuakeWarsPowerAdmin
                 // The colour shows the worst case in this tick: green when no samples arrived,
                 // yellow when any did, and red when any single hitch is over 66 ms (1000/15).
                 if (pen.Color == Color.Green)
-                    pen = new Pen(Color.Yellow);
+                    pen.Color = Color.Yellow;
                 hitch = frmUconControl.hitchQueue.Dequeue();
                 sum += hitch;
                 if (hitch > (1000 / 15))
-                    pen = new Pen(Color.Red);
+                    pen.Color = Color.Red;
             }
             // Scales the summed hitch time to pixels at 33 ms each (1000/30, integer division).
             // For example, 100 ms gives 3, so the bar rises from y=14 up to y=11.
@@ -562,7 +567,12 @@ namespace QuakeWarsPowerAdmin
                 Point to = new Point(i, 14 - hitchList[i]);
                 g.DrawLine(pen, from, to);
             }
+            g.Dispose();
+            pen.Dispose();
+            Image oldImage = toolStripStatusLabelHitch.Image;
             toolStripStatusLabelHitch.Image = bmp;
+            if (oldImage != null)
+                oldImage.Dispose();
             // While Ucon is not streaming, the history is cleared and the graph is hidden, so old
             // data is not shown after a reconnect.
             if (toolStripStatusLabelUcon.Text == "Ucon streaming")
@@ -665,23 +675,25 @@ namespace QuakeWarsPowerAdmin
 
         private void buttonUnmuteChat_Click(object sender, EventArgs e)
         {
-            // Column 1 of the player grid holds the player name used by the admin commands.
+            // Column 1 of the player grid holds the player name used by the admin commands. The
+            // server's command line has no escape for a quote, so quotes are left out of the name
+            // to keep it one argument of one command.
             foreach (DataGridViewRow rows in dataGridViewPlayer.SelectedRows)
-                SendCommand("admin playerMute \"" + rows.Cells[1].Value.ToString() + "\" off");
+                SendCommand("admin playerMute \"" + rows.Cells[1].Value.ToString().Replace("\"", "") + "\" off");
             updatePlayerList();
         }
 
         private void buttonMuteVoip_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow rows in dataGridViewPlayer.SelectedRows)
-                SendCommand("admin playerVOIPMute \"" + rows.Cells[1].Value.ToString() + "\" on");
+                SendCommand("admin playerVOIPMute \"" + rows.Cells[1].Value.ToString().Replace("\"", "") + "\" on");
             updatePlayerList();
         }
 
         private void buttonUnmuteVoip_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow rows in dataGridViewPlayer.SelectedRows)
-                SendCommand("admin playerVOIPMute \"" + rows.Cells[1].Value.ToString() + "\" off");
+                SendCommand("admin playerVOIPMute \"" + rows.Cells[1].Value.ToString().Replace("\"", "") + "\" off");
             updatePlayerList();
         }
 
@@ -697,24 +709,23 @@ namespace QuakeWarsPowerAdmin
         }
 
         /// <summary>
-        /// Each line of "admin listbans" starts with a one-character ban id, and the entry text
-        /// begins at index 3. Lines of 4 characters or fewer and the success line are skipped.
+        /// Each line of "admin listbans" starts with the ban id and ": ", then the entry text.
+        /// Lines of 4 characters or fewer and the success line are skipped.
         /// </summary>
         private void comboBoxUnban_DropDown(object sender, EventArgs e)
         {
             try
             {
                 comboBoxUnban.Items.Clear();
-                List<char> bans = new List<char>();
+                List<string> bans = new List<string>();
                 string answer = SendCommand("admin listbans");
                 string[] names = answer.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (string ban in names)
                     if (ban.Length > 4)
-                        //3 reserved
                         if (!ban.Contains("rcon command successful"))
                         {
-                            comboBoxUnban.Items.Add(ban.Substring(3));
-                            bans.Add(ban[0]);
+                            comboBoxUnban.Items.Add(ban.Substring(ban.IndexOf(':') + 2));
+                            bans.Add(ban.Remove(ban.IndexOf(':')));
                         }
                 // Keeps the ids in the same order as the combo items, so the selected index picks
                 // the matching id.
@@ -728,7 +739,7 @@ namespace QuakeWarsPowerAdmin
 
         private void buttonUnban_Click(object sender, EventArgs e)
         {
-            List<char> bans = comboBoxUnban.Tag as List<char>;
+            List<string> bans = comboBoxUnban.Tag as List<string>;
             // The bounds check covers an unban pressed before the list is filled, or with no entry
             // selected.
             if (bans == null || comboBoxUnban.SelectedIndex < 0 || comboBoxUnban.SelectedIndex >= bans.Count)

@@ -512,6 +512,7 @@ namespace QuakeWarsPowerAdmin
             SetVar("net_clientRepeaterDelay " + this.numericUpDownTvDelay.Value.ToString());
             System.Threading.Thread.Sleep(2000);
             this.SendCommand("reconnect");
+            Cursor = Cursors.Default;
         }
 
         private void numericUpDownTvPort_ValueChanged(object sender, EventArgs e)
@@ -545,10 +546,10 @@ namespace QuakeWarsPowerAdmin
             else
             {
                 this.numericUpDownTvPort.BackColor = Color.Gold;
-                if (this.numericUpDownTvPort.Value == (decimal)ServerCfg.activeServerProfile.Port)
-                {
-                    this.numericUpDownTvPort.BackColor = Color.Red;
-                }
+            }
+            if (this.numericUpDownTvPort.Value == (decimal)ServerCfg.activeServerProfile.Port)
+            {
+                this.numericUpDownTvPort.BackColor = Color.Red;
             }
         }
 
@@ -719,8 +720,8 @@ namespace QuakeWarsPowerAdmin
                 }
 
                 httpWebRequest.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
-                httpWebRequest.Accept = "en-us";
-                httpWebRequest.Headers["Acccept-Language"] = "*/*";
+                httpWebRequest.Accept = "*/*";
+                httpWebRequest.Headers["Accept-Language"] = "en-us";
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 if (httpWebResponse != null)
                 {
@@ -738,11 +739,13 @@ namespace QuakeWarsPowerAdmin
             }
             catch (Exception ex)
             {
+                // An error reply (e.g. 404) comes with its response, which is closed as well.
+                WebException webException = ex as WebException;
+                if (webException != null && webException.Response != null)
+                    webException.Response.Close();
                 // A dropped or abruptly closed connection counts as "Server up": something
-                // accepted the connection, even without a valid HTTP reply. The match compares the
-                // exact localized framework message text, so it only works when the exception text
-                // is in that language and worded exactly like this.
-                if (ex.Message == "Die zugrunde liegende Verbindung wurde geschlossen: Die Verbindung wurde unerwartet getrennt.." || ex.Message == "Die zugrunde liegende Verbindung wurde geschlossen: Unbekannter Fehler beim Empfangen..")
+                // accepted the connection, even without a valid HTTP reply.
+                if (webException != null && (webException.Status == WebExceptionStatus.ConnectionClosed || webException.Status == WebExceptionStatus.ReceiveFailure))
                 {
                     this.labelDlTest.Text = "Server up";
                     this.labelDlTest.ForeColor = Color.Green;
@@ -1058,14 +1061,14 @@ namespace QuakeWarsPowerAdmin
                     var array2 = text2.Split(' ');
                     if (array2.Length >= 3)
                     {
-                        if (array2[1] == "repeater")
+                        if (array2[1] == "repeater" && array2.Length > 3)
                         {
                             num++;
                             var item = new ListViewItem("repeater (" + num.ToString() + ")");
                             item.Tag = array2[3];
                             this.listViewTVClients.Items.Add(item);
                         } 
-                        if (array2[1] == "client")
+                        if (array2[1] == "client" && array2.Length > 5)
                         {
                             this.listViewTVClients.Items.Add(array2[5]);
                         }

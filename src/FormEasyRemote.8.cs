@@ -197,6 +197,14 @@ namespace QuakeWarsPowerAdmin
                 int index = listBoxMapCycle.IndexFromPoint(p);
                 if (index < 0)
                     index = listBoxMapCycle.Items.Count;
+                // A drag within the cycle moves its entry: the original is taken out first.
+                if (e.Data.GetDataPresent("cycleIndex"))
+                {
+                    int from = (int)e.Data.GetData("cycleIndex");
+                    listBoxMapCycle.Items.RemoveAt(from);
+                    if (index > from)
+                        index--;
+                }
 
                 //insert draged item on index position of listbox 2
                 foreach (String ItemToInsert in ItemsToInsert)
@@ -223,6 +231,7 @@ namespace QuakeWarsPowerAdmin
                 Object[] MapDrag = new Object[listBoxMapCycle.SelectedItems.Count];
                 listBoxMapCycle.SelectedItems.CopyTo(MapDrag, 0);
                 DataObject dataObject = new DataObject("dragdrop", MapDrag);
+                dataObject.SetData("cycleIndex", listBoxMapCycle.SelectedIndex);
 
                 //Let's DragNDrop!
                 listBoxMapCycle.DoDragDrop(dataObject, DragDropEffects.Move);
@@ -332,7 +341,14 @@ namespace QuakeWarsPowerAdmin
 
         private void refreshOnlineStatsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            playerlist[playerlist.GetName(dataGridViewPlayer.Rows[(int)contextMenuStripPlayerList.Tag].Cells[1].Value.ToString())].StatsMilit = string.Empty;
+            try
+            {
+                playerlist[playerlist.GetName(dataGridViewPlayer.Rows[(int)contextMenuStripPlayerList.Tag].Cells[1].Value.ToString())].StatsMilit = string.Empty;
+            }
+            catch (Exception ex)
+            {
+                ErrorMessage(ex.Message);
+            }
         }
         #endregion
 

@@ -344,6 +344,19 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.Single(w.Gs.Output, l => l.StartsWith("rcon: admin unban"));
             ui.Do(() => TestEnv.Call(unban, "OnDropDown", EventArgs.Empty));
             Assert.Empty(ui.Do(() => unban.Items.Cast<string>().ToArray()));
+
+            // with eleven bans, ban 10 is lifted
+            string data = Path.GetTempFileName();
+            File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "bin", "Debug", "net48", "gameserver.data"))
+                .Replace("[bans]\nCheater", "[bans]\n" + string.Join("\n", Enumerable.Range(0, 11).Select(i => "Ban" + i))));
+            w.Gs.Dispose();
+            w.Gs = new GameServer(w.Gs.Port, "secret", "--data \"" + data + "\"");
+            File.Delete(data);
+            ui.Do(() => TestEnv.Call(unban, "OnDropDown", EventArgs.Empty));
+            ui.Do(() => unban.SelectedIndex = 10);
+            Assert.Equal("Ban10", ui.Do(() => unban.Text));
+            w.Click("buttonUnban");
+            Assert.True(w.Gs.WaitForOutput("Ban10 unbanned"));
         }
 
         [Fact]
@@ -454,6 +467,12 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.Equal("[QW]Bravo", copy("copyNameToolStripMenuItem"));
             Assert.Equal("Bravo", copy("copyNickToolStripMenuItem"));
             Assert.Equal("[QW]Bravo;63;Strogg;Player;85;7;9", copy("copyAllToolStripMenuItem"));
+            // refresh stats on a column header: no row, nothing to do
+            ui.Do(() =>
+            {
+                TestEnv.Call(w.Grid, "OnCellContextMenuStripNeeded", new DataGridViewCellContextMenuStripNeededEventArgs(2, -1));
+                w.Get<ToolStripMenuItem>("refreshOnlineStatsToolStripMenuItem").PerformClick();
+            });
         }
 
         [Fact]

@@ -438,6 +438,16 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.Contains("serverMapRestart", w.Sent(mark));
             Assert.True(w.Printed(mark, "spawning maps/sewer.entities (sdGameRulesStopWatch)"));
             Assert.True(w.WaitIdle());
+
+            // A next map whose rule comes last gets both replaced.
+            w.Cvar("g_nextMap \"spawnServer maps/ark;si_rules sdGameRulesObjective\"");
+            w.Ui.Do(() =>
+            {
+                rule.SelectedItem = "StopWatch";
+                maps.SelectedItem = "sewer";
+            });
+            w.Click("buttonSetNextmap");
+            Assert.Contains("is:\"spawnServer maps/sewer;si_rules sdGameRulesStopWatch\"", w.Cvar("g_nextMap"));
         }
 
         [Fact]
@@ -472,6 +482,18 @@ namespace QuakeWarsPowerAdmin.Tests
                 cycle.SelectedIndex = 2;
             });
             w.Click("buttonUpCycle");
+            Assert.Equal(new[] { "quarry", "refinery", "outskirts" }, cycleMaps());
+            // An entry dragged within the cycle (onto an entry, below the last) moves there.
+            Action<int, int> drag = (from, to) => w.Ui.Do(() =>
+            {
+                var data = new DataObject("dragdrop", new object[] { cycle.Items[from] });
+                data.SetData("cycleIndex", from);
+                var p = cycle.PointToScreen(new System.Drawing.Point(5, to * cycle.ItemHeight + 2));
+                TestEnv.Call(cycle, "OnDragDrop", new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+            });
+            drag(2, 0);
+            Assert.Equal(new[] { "outskirts", "quarry", "refinery" }, cycleMaps());
+            drag(0, 3);
             Assert.Equal(new[] { "quarry", "refinery", "outskirts" }, cycleMaps());
 
             // A cycle holds one game rule.

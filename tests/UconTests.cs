@@ -164,8 +164,9 @@ namespace QuakeWarsPowerAdmin.Tests
 
                 // The stand-in reports a 150 ms hitch each second: a red bar in the status strip.
                 Assert.True(ui.WaitFor(() => main.toolStripStatusLabelHitch.Visible && TestEnv.Get<List<int>>(main, "hitchList").Any(h => h > 0)));
-                var graph = (System.Drawing.Bitmap)ui.Do(() => main.toolStripStatusLabelHitch.Image);
-                Assert.Contains(System.Drawing.Color.Red.ToArgb(), Enumerable.Range(0, 90).Select(x => graph.GetPixel(x, 14).ToArgb()));
+                // read on the UI thread: the next tick replaces the graph and disposes this one
+                var graph = ui.Do(() => Enumerable.Range(0, 90).Select(x => ((System.Drawing.Bitmap)main.toolStripStatusLabelHitch.Image).GetPixel(x, 14).ToArgb()).ToArray());
+                Assert.Contains(System.Drawing.Color.Red.ToArgb(), graph);
 
                 int mark = gs.Output.Count;
                 ui.Do(() => ucon.buttonUconConnect.PerformClick());

@@ -700,9 +700,9 @@ namespace GameServer
             Print("rcon command successful.");
         }
 
-        static char BanId(int i)
+        static string BanId(int i)
         {
-            return "0123456789abcdefghijklmnopqrstuvwxyz"[i % 36];
+            return i.ToString();
         }
 
         #endregion
