@@ -443,8 +443,14 @@ namespace QuakeWarsPowerAdmin
                     ori_end = new Point(linepoint++, 15 - (line));
                 }
                 g.DrawLine(PingPen, ori_start, ori_end);
+                PingPen.Dispose();
             }
+            g.Dispose();
+            // The graph drawn last time is released once the new one replaces it.
+            Image oldPing = toolStripStatusLabelPing.Image;
             toolStripStatusLabelPing.Image = imgPing;
+            if (oldPing != null)
+                oldPing.Dispose();
         }
 
         #endregion
@@ -551,17 +557,22 @@ namespace QuakeWarsPowerAdmin
                     {
                         // Load campaign and try again
                         SendCommandOnce("admin setCampaign campaign_northamerica");
-                        // Polls up to ten times, 10 s apart, on the UI thread, so the window can
-                        // stay blocked for up to about 100 s. The method then calls itself again
-                        // to restart the checks.
-                        for (int i = 0; i < 10; i++)
+                        // Polls up to ten times, 10 s apart, on a worker thread, so the window
+                        // stays responsive for the up to about 100 s the map may take to load.
+                        // The refresh then starts again through the timer.
+                        BackgroundWorker waitLoaded = new BackgroundWorker();
+                        waitLoaded.DoWork += delegate
                         {
-                            Thread.Sleep(10000);
-                            str = SendCommand("echo QWPA Test");
-                            if (str.Contains("QWPA Test"))
-                                break;
-                        }
-                        refreshSettings();
+                            for (int i = 0; i < 10; i++)
+                            {
+                                Thread.Sleep(10000);
+                                str = SendCommand("echo QWPA Test");
+                                if (str.Contains("QWPA Test"))
+                                    break;
+                            }
+                        };
+                        waitLoaded.RunWorkerCompleted += delegate { timerRefreshSettings.Start(); };
+                        waitLoaded.RunWorkerAsync();
                         return;
                     }
                     else if (dr == DialogResult.Cancel)

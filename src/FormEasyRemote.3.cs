@@ -199,7 +199,7 @@ namespace QuakeWarsPowerAdmin
                 else
                 {
                     this.SetVar("bot_enable 0");
-                    this.SendCommand("admin kick allbots");
+                    this.SendCommand("admin kickAllBots");
                 }
                 #endregion
 
@@ -671,9 +671,10 @@ namespace QuakeWarsPowerAdmin
             int ret = 0;
             Color color = Color.Black;
             PingReply reply = e.Reply;
-            // A missing reply ends the handler before the Ping object is disposed.
+            // A missing reply ends the handler early; the Ping object is disposed first.
             if (reply == null)
             {
+                ((Ping)sender).Dispose();
                 return;
             }
 

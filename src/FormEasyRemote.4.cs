@@ -112,12 +112,12 @@ namespace QuakeWarsPowerAdmin
                 String title = (dataAsString.Substring(tempStart, tempEnd));
                 int index;
                 // Colour codes are a '^' plus one following character, and each pair is removed in
-                // turn. For example, "^1Red^7Srv" becomes "RedSrv".
+                // turn. For example, "^1Red^7Srv" becomes "RedSrv"; a lone '^' at the end goes alone.
                 do
                 {
                 	index = title.IndexOf('^');
                 	if(index != -1)
-                		title = title.Remove(index,2);	
+                		title = title.Remove(index, Math.Min(2, title.Length - index));	
                 }
                 while(index != -1);
                 
@@ -186,7 +186,7 @@ namespace QuakeWarsPowerAdmin
 
                 if (typeProperties / 2 == 1)
                 {
-                    typeProperties -= 4;
+                    typeProperties -= 2;
                     typeString = "State           Running " + typeString;
                 }
 

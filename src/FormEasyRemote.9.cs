@@ -179,7 +179,11 @@ namespace QuakeWarsPowerAdmin
 
         private void backgroundWorkerRefreshPunkbuster_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            System.Collections.ArrayList cvarList = (System.Collections.ArrayList)e.Result;
+            // A query that threw in the worker leaves no list: that counts as a failed read, and
+            // the cursor is still reset below.
+            if (e.Error != null)
+                cvarError = true;
+            System.Collections.ArrayList cvarList = e.Error == null ? (System.Collections.ArrayList)e.Result : new System.Collections.ArrayList();
             // This nfi variable is not used by the parsing below.
             System.Globalization.NumberFormatInfo nfi = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
             foreach (Tools.cvarListItem item in cvarList)
@@ -419,8 +423,9 @@ namespace QuakeWarsPowerAdmin
 
         /// <summary>
         /// Sends one rcon query on a fresh connection and returns the value text. It returns "0"
-        /// when the server answers with the unknown-variable string. A bare acknowledgement is
-        /// passed back unchanged so callers can detect it.
+        /// when the server answers with the unknown-variable string, and "Error" when the reply
+        /// holds no value for the name. A bare acknowledgement is passed back unchanged so callers
+        /// can detect it.
         /// </summary>
         internal string GetPbVar(string varCommand)
         {
@@ -444,9 +449,12 @@ namespace QuakeWarsPowerAdmin
 
                 // Skips past the variable name and 3 more characters, taken as the separator
                 // before the value. Example: in 'pb_sv_Sleep is "5"' the value starts after
-                // 'pb_sv_Sleep is'. If the name is missing, IndexOf gives -1, and the text is cut
-                // at Length+2 instead.
-                int index = result[0].IndexOf(varCommand, StringComparison.CurrentCultureIgnoreCase) + varCommand.Length + 3;
+                // 'pb_sv_Sleep is'. A reply without the name, or one that ends before a value
+                // (a failed query or a short error reply), gives "Error", as GetVar does.
+                int index = result[0].IndexOf(varCommand, StringComparison.CurrentCultureIgnoreCase);
+                if (index == -1 || index + varCommand.Length + 3 > result[0].Length)
+                    return "Error";
+                index += varCommand.Length + 3;
                 returnStr = result[0].Remove(0, index);
 
                 if (!returnStr.Contains("*")) //QW Plugins have an * at end of string

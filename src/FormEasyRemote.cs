@@ -250,6 +250,8 @@ namespace QuakeWarsPowerAdmin
                         var dataStream = response.GetResponseStream();
                         var reader = new StreamReader(dataStream);
                         var versionText = reader.ReadToEnd();
+                        reader.Close();
+                        response.Close();
                         // The reply is expected to contain a version number and a version label,
                         // separated by ',', ';' or ':'. Only a number above 17 triggers the
                         // prompt. A reply without a separator makes versionString[1] throw, which
@@ -410,14 +412,19 @@ namespace QuakeWarsPowerAdmin
             {
                 // Auto-complete first saves the current history items into consoleCommands, so
                 // that pressing Return can restore them after the dropdown has been filled with
-                // suggestions.
+                // suggestions. While the box already holds suggestions (DropDown style) the saved
+                // history is kept as it is.
                 if (type == "autoComp")
                 {
                     var multilines = buildString.Split('\n');
                     addConsole(results);
-                    foreach (var item in comboBoxConsole.Items)
+                    if (comboBoxConsole.DropDownStyle == ComboBoxStyle.Simple)
                     {
-                        consoleCommands.Add(item.ToString());
+                        consoleCommands.Clear();
+                        foreach (var item in comboBoxConsole.Items)
+                        {
+                            consoleCommands.Add(item.ToString());
+                        }
                     }
                     comboBoxConsole.Items.Clear();
                     foreach (var line in multilines)

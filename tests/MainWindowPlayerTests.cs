@@ -205,6 +205,16 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.True(ui.WaitFor(() => w.Text("labelMapTimeleft").StartsWith("Timeleft      19:5")));
             var shown = w.Text("labelMapTimeleft");
             Assert.True(ui.WaitFor(() => w.Text("labelMapTimeleft") != shown, 3000));
+
+            // a server with no map: Yes loads a campaign; the window answers while it waits for it
+            ui.Do(() => w.Get<ToolStripMenuItem>("disconnectToolStripMenuItem").PerformClick());
+            new Comunication { HOST = "127.0.0.1", port = w.Gs.Port, rconpw = "secret", rcon = true }.Send("reloadEngine", true);
+            ui.Post(() => w.Main.toolStripSplitButtonServer.DropDownItems[0].PerformClick());
+            Assert.Contains("No map loaded!", ui.CloseDialog(DialogResult.Yes, 15000));
+            Assert.True(w.Gs.WaitForOutput("rcon: admin setCampaign campaign_northamerica"));
+            ui.Do(() => { });
+            Assert.DoesNotContain("rcon: echo QWPA Test", w.Gs.Output.SkipWhile(l => !l.Contains("setCampaign")));
+            Assert.True(ui.WaitFor(() => w.Main.connected, 40000));
         }
 
         [Fact]
@@ -284,6 +294,7 @@ namespace QuakeWarsPowerAdmin.Tests
                 ui.Do(() => TestEnv.Call(w.Get<Button>("buttonSearch"), "OnEnter", EventArgs.Empty));
                 return ui.Do(() => box.Items.Cast<string>().ToArray());
             };
+            var history = ui.Do(() => box.Items.Cast<string>().ToList());
 
             Assert.Equal(new[] { "si_maxPlayers" }, complete("si_max"));
             Assert.Equal(ComboBoxStyle.DropDown, ui.Do(() => box.DropDownStyle));
@@ -297,6 +308,8 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.Equal(ComboBoxStyle.Simple, ui.Do(() => box.DropDownStyle));
             Assert.Contains("si_max", ui.Do(() => box.Items.Cast<string>().ToList()));
             Assert.DoesNotContain("si_minPlayers", ui.Do(() => box.Items.Cast<string>().ToList()));
+            // the second completion's suggestions are not kept as history
+            Assert.Equal(history.Concat(new[] { "si_max" }), ui.Do(() => box.Items.Cast<string>().ToList()));
         }
 
         [Fact]

@@ -522,7 +522,7 @@ namespace QuakeWarsPowerAdmin.Tests
             w.Click("toolStripLabelApply");
             Assert.True(w.WaitIdle());
             Assert.Contains("bot_enable 0", w.Sent(mark));
-            Assert.Contains("admin kick allbots", w.Sent(mark));
+            Assert.Contains("admin kickAllBots", w.Sent(mark));
             Assert.True(w.Printed(mark, "Gunner was kicked"));
 
             w.Ui.Do(() => enable.Checked = true);

@@ -316,10 +316,17 @@ namespace QuakeWarsPowerAdmin.Tests
         [Fact]
         public void UconEntriesAreMadeEditedRemovedAndClearedThroughTheEntryDialog()
         {
-            using (var gs = TestEnv.StartGameServer())
+            // This server's PunkBuster doesn't know pb_sv_AutoUpdBan: the session limit is still
+            // read, and the refresh tells that it missed a setting.
+            var data = Path.GetTempFileName();
+            File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "gameserver.data")).Replace("pb_sv_AutoUpdBan \"0\"", ""));
+            using (var gs = TestEnv.StartGameServer(args: "--data \"" + data + "\""))
             using (var ui = Connected.Start(gs))
             {
+                File.Delete(data);
                 var main = (FormEasyRemote)ui.Form;
+                Assert.Contains("Don't get all settings", ui.CloseDialog(DialogResult.Cancel));
+                Assert.Equal(4m, ui.Do(() => TestEnv.Get<NumericUpDown>(main, "numericUpDownUconSessionLimit").Value));
                 var frm = TestEnv.Get<UconaddFrm>(main, "uconFrm");
                 Func<string[]> names = () => ui.Do(() => main.listViewUCon.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray());
                 ui.Do(() => TestEnv.Get<TabControl>(main, "tabControlServer").SelectedTab = TestEnv.Get<TabPage>(main, "tabPagePunkbuster"));

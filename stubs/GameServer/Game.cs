@@ -599,9 +599,7 @@ namespace GameServer
             string sub = t.Count > 1 ? t[1].ToLowerInvariant() : "";
             Player p = Find(t, 2);
             bool needsPlayer = new[] { "kick", "ban", "warn", "setteam", "playermute", "playervoipmute", "changeusergroup" }.Contains(sub);
-            if (sub == "kick" && t.Count > 2 && t[2].ToLowerInvariant() == "allbots")
-                sub = "kickallbots";
-            else if (needsPlayer && p == null)
+            if (needsPlayer && p == null)
             {
                 Print("player '" + (t.Count > 2 ? t[2] : "") + "' not found");
                 return;
