@@ -294,7 +294,7 @@ namespace QuakeWarsPowerAdmin
             {
                 // Column 1 of the player grid holds the name or identifier passed to the admin
                 // commands. It is quoted so names with spaces stay one argument.
-                SendCommand("admin kick \"" + row.Cells[1].Value.ToString() + "\"");
+                SendCommand("admin kick \"" + row.Cells[1].Value.ToString().Replace("\"", "") + "\"");
             }
             updatePlayerList();
         }
@@ -304,8 +304,9 @@ namespace QuakeWarsPowerAdmin
             foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
             {
                 // The PunkBuster commands take the name from playerlist.GetName rather than the
-                // raw cell value. It is sent unquoted, followed by the length and reason.
-                string name = playerlist.GetName(row.Cells[1].Value.ToString());
+                // raw cell value. It is sent unquoted, followed by the length and reason, so a ';'
+                // that would end the command is left out of it.
+                string name = playerlist.GetName(row.Cells[1].Value.ToString()).Replace(";", "");
                 SendCommand("PB_SV_Kick " + name + " " + numericUpDownPbKickLen.Value + " " + textBoxPbReason.Text);
             }
 
@@ -316,7 +317,7 @@ namespace QuakeWarsPowerAdmin
         {
             foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
             {
-                string name = playerlist.GetName(row.Cells[1].Value.ToString());
+                string name = playerlist.GetName(row.Cells[1].Value.ToString()).Replace(";", "");
                 SendCommand("PB_SV_Ban " + name + " " + textBoxPbReason.Text);
             }
             updatePlayerList();
@@ -348,7 +349,7 @@ namespace QuakeWarsPowerAdmin
         {
             foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
             {
-                SendCommand("admin setTeam \"" + row.Cells[1].Value.ToString() + "\" \"spectator\"");
+                SendCommand("admin setTeam \"" + row.Cells[1].Value.ToString().Replace("\"", "") + "\" \"spectator\"");
             }
         }
 
@@ -361,7 +362,7 @@ namespace QuakeWarsPowerAdmin
         {
             foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
             {
-                SendCommand("admin ban \"" + row.Cells[1].Value.ToString() + "\"");
+                SendCommand("admin ban \"" + row.Cells[1].Value.ToString().Replace("\"", "") + "\"");
             }
             updatePlayerList();
         }

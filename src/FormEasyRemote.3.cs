@@ -372,7 +372,7 @@ namespace QuakeWarsPowerAdmin
             {
                 // Cells[1] is the column whose value identifies a player in admin commands. It is
                 // quoted so names containing spaces stay one argument.
-                SendCommand("admin warn \"" + item.Cells[1].Value.ToString() + "\"");
+                SendCommand("admin warn \"" + item.Cells[1].Value.ToString().Replace("\"", "") + "\"");
             }
         }
 
@@ -380,7 +380,7 @@ namespace QuakeWarsPowerAdmin
         {
             foreach (DataGridViewRow item in dataGridViewPlayer.SelectedRows)
             {
-                SendCommand("admin setTeam \"" + item.Cells[1].Value.ToString() + "\" \"strogg\"");
+                SendCommand("admin setTeam \"" + item.Cells[1].Value.ToString().Replace("\"", "") + "\" \"strogg\"");
             }
         }
 
@@ -388,7 +388,7 @@ namespace QuakeWarsPowerAdmin
         {
             foreach (DataGridViewRow item in dataGridViewPlayer.SelectedRows)
             {
-                SendCommand("admin setTeam \"" + item.Cells[1].Value.ToString() + "\" \"gdf\"");
+                SendCommand("admin setTeam \"" + item.Cells[1].Value.ToString().Replace("\"", "") + "\" \"gdf\"");
             }
         }
 
@@ -428,7 +428,7 @@ namespace QuakeWarsPowerAdmin
             {
                 // The group name comes from the combo box text as typed or selected, and it is
                 // quoted.
-                SendCommand("admin changeUserGroup \"" + item.Cells[1].Value.ToString() + "\"  \"" + comboBoxGroup.Text + "\"");
+                SendCommand("admin changeUserGroup \"" + item.Cells[1].Value.ToString().Replace("\"", "") + "\"  \"" + comboBoxGroup.Text + "\"");
             }
         }
 
@@ -596,7 +596,7 @@ namespace QuakeWarsPowerAdmin
         {
             foreach (DataGridViewRow item in dataGridViewPlayer.SelectedRows)
             {
-                SendCommand("admin playerMute \"" + item.Cells[1].Value.ToString() + "\" on");
+                SendCommand("admin playerMute \"" + item.Cells[1].Value.ToString().Replace("\"", "") + "\" on");
             }
             updatePlayerList();
         }
