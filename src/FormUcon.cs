@@ -339,10 +339,13 @@ namespace QuakeWarsPowerAdmin
         /// </summary>
         private void FormUcon_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // instead of closing it, we only want to hide the window on a 'close' event.
+            // instead of closing it, we only want to hide the window on a user's 'close' event.
             // the user should use the 'Kill Ucon Client' button to close the window.
-            e.Cancel = true; // cancel the close event.
-            this.Hide();  // we only want to hide it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true; // cancel the close event.
+                this.Hide();  // we only want to hide it.
+            }
         }
 
         private void button1_Click(object sender, EventArgs e)

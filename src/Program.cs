@@ -44,10 +44,13 @@ namespace QuakeWarsPowerAdmin
 
         private void UconaddFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps the form from being disposed. Without this, the next Show
-            // on the same instance would fail.
-            e.Cancel = true;
-            this.Hide();
+            // Cancelling a close by the user keeps the form from being disposed. Without this, the
+            // next Show on the same instance would fail. An application exit or shutdown goes on.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         /// <summary>

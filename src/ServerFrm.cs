@@ -363,15 +363,18 @@ namespace QuakeWarsPowerAdmin
         }
 
         /// <summary>
-        /// Dialog Close event - Overloaded for just Hide Dialog
+        /// Dialog Close event - a close by the user just hides the Dialog
         /// </summary>
         private void ServerFrm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Closing is always cancelled so the dialog is only hidden and its profile state
-            // survives for the next show. While a rename is in progress the dialog stays visible
-            // so the label edit can finish.
-            e.Cancel = true;
-            if (!renameActive) this.Hide();
+            // A close by the user is cancelled so the dialog is only hidden and its profile state
+            // survives for the next show; an application exit or shutdown goes on. While a rename
+            // is in progress the dialog stays visible so the label edit can finish.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                if (!renameActive) this.Hide();
+            }
         }
 
         /// <summary>

@@ -24,7 +24,8 @@ namespace QuakeWarsPowerAdmin.Tests
 
             Assert.True(TestEnv.WaitUntil(() => (main = Application.OpenForms.OfType<FormEasyRemote>().FirstOrDefault(f => f.Visible)) != null, 60000));
             step(main);
-            main.Invoke((Action)(() => main.Close()));
+            if (!main.IsDisposed)
+                main.Invoke((Action)(() => main.Close()));
             Assert.True(t.Join(20000), "Main returns when its window closes");
         }
 
@@ -67,6 +68,10 @@ namespace QuakeWarsPowerAdmin.Tests
                         main.frmUconControl.buttonUconConnect.PerformClick();
                     }));
                     Assert.True(gs.WaitForOutput("ucon: qwpa from 127.0.0.1:33333"));
+
+                    // A full exit goes on past the server window, which a close by the user only hides.
+                    main.BeginInvoke((Action)(() => Application.Exit()));
+                    Assert.True(TestEnv.WaitUntil(() => main.IsDisposed));
                 });
             }
         }
