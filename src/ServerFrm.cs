@@ -153,7 +153,7 @@ namespace QuakeWarsPowerAdmin
             this.numericUpDownPort.Enabled = false;
             this.numericUpDownPort.Location = new System.Drawing.Point(58, 52);
             this.numericUpDownPort.Maximum = new decimal(new int[] {
-            65000,
+            65535,
             0,
             0,
             0});
@@ -310,6 +310,7 @@ namespace QuakeWarsPowerAdmin
             this.checkBoxAllowRestart.Text = "Server Restart Automatically";
             this.toolTip1.SetToolTip(this.checkBoxAllowRestart, "Activate if your server restart after shutdown. If you not sure leave it off.");
             this.checkBoxAllowRestart.UseVisualStyleBackColor = true;
+            this.checkBoxAllowRestart.CheckedChanged += new System.EventHandler(this.checkBoxAllowRestart_CheckedChanged);
             // 
             // toolTip1
             // 
@@ -664,6 +665,9 @@ namespace QuakeWarsPowerAdmin
             // empty rename canceld
             if (e.Label == null)
             {
+                // The node gets back the name the list holds, also after a refused name was put
+                // into the editor below.
+                e.Node.Text = ((ServerCfgStruct)ServerCfg.serverList[e.Node.Index]).Profile;
                 // A cancelled edit on a profile still named "New Server" is reopened, so every new
                 // profile must get a real name before anything else can run.
                 if (treeViewServer.SelectedNode.Text == "New Server")
@@ -858,6 +862,11 @@ namespace QuakeWarsPowerAdmin
         }
 
         private void textBoxRcon_TextChanged(object sender, System.EventArgs e)
+        {
+            profileEdit = true;
+        }
+
+        private void checkBoxAllowRestart_CheckedChanged(object sender, System.EventArgs e)
         {
             profileEdit = true;
         }
