@@ -242,8 +242,8 @@ namespace QuakeWarsPowerAdmin
                     IPAddress.Parse("0.0.0.0");
                     var request = (HttpWebRequest)WebRequest.Create("http://" + Properties.Settings.Default.ProgsHost + "/.progs/paver.php");
                     request.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
-                    request.Accept = "en-us";
-                    request.Headers["Acccept-Language"] = "*/*";
+                    request.Accept = "*/*";
+                    request.Headers["Accept-Language"] = "en-us";
                     var response = (HttpWebResponse)request.GetResponse();
                     if (response != null)
                     {

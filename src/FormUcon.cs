@@ -705,8 +705,8 @@ namespace QuakeWarsPowerAdmin
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://" + Properties.Settings.Default.ProgsHost + "/.progs/extip.php");
                 request.UserAgent = "Mozilla/4.0 (compatible; MSIE 7.0; Windows NT 5.1; .NET CLR 2.0.50727)";
-                request.Accept = "en-us";
-                request.Headers["Acccept-Language"] = "*/*";
+                request.Accept = "*/*";
+                request.Headers["Accept-Language"] = "en-us";
 
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 if (response != null)
