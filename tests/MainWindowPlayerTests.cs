@@ -359,12 +359,8 @@ namespace QuakeWarsPowerAdmin.Tests
             Assert.Empty(ui.Do(() => unban.Items.Cast<string>().ToArray()));
 
             // with eleven bans, ban 10 is lifted
-            string data = Path.GetTempFileName();
-            File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "bin", "Debug", "net48", "gameserver.data"))
-                .Replace("[bans]\nCheater", "[bans]\n" + string.Join("\n", Enumerable.Range(0, 11).Select(i => "Ban" + i))));
             w.Gs.Dispose();
-            w.Gs = new GameServer(w.Gs.Port, "secret", "--data \"" + data + "\"");
-            File.Delete(data);
+            w.Gs = TestEnv.StartGameServer(new[] { "[bans]\nCheater", "[bans]\n" + string.Join("\n", Enumerable.Range(0, 11).Select(i => "Ban" + i)) }, port: w.Gs.Port);
             ui.Do(() => TestEnv.Call(unban, "OnDropDown", EventArgs.Empty));
             ui.Do(() => unban.SelectedIndex = 10);
             Assert.Equal("Ban10", ui.Do(() => unban.Text));

@@ -26,22 +26,7 @@ namespace QuakeWarsPowerAdmin.Tests
         /// <param name="connect">false: the test connects itself, to answer a dialog on the way</param>
         internal SettingsWindow(string[] data, string args, bool connect = true)
         {
-            string file = null;
-            if (data != null)
-            {
-                string text = File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "bin", "Debug", "net48", "gameserver.data"));
-                for (int i = 0; i < data.Length; i += 2)
-                {
-                    Assert.Contains(data[i], text);
-                    text = text.Replace(data[i], data[i + 1]);
-                }
-                file = Path.GetTempFileName();
-                File.WriteAllText(file, text);
-                args = "--data \"" + file + "\" " + args;
-            }
-            Gs = TestEnv.StartGameServer(args: args);
-            if (file != null)
-                File.Delete(file);
+            Gs = data != null ? TestEnv.StartGameServer(data, args) : TestEnv.StartGameServer(args: args);
             try
             {
                 TestEnv.UseProfile(Gs);

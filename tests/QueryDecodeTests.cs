@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using QuakeWarsPowerAdmin.Properties;
@@ -50,12 +49,8 @@ namespace QuakeWarsPowerAdmin.Tests
         public void BothDecodersReadPlayersBotsTagsAndTheTrailer()
         {
             // a short tag; a name and a tag end with the colour marker; the spectator's team is named
-            var data = Path.GetTempFileName();
-            File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "gameserver.data"))
-                .Replace("\"Gunner\"", "\"Gunner^\"").Replace("[QW]", "[Q]").Replace("\"=TAG=\"", "\"=TAG=^\"").Replace("0 0 \"\" 0 0 0", "0 0 spectators 0 0 0"));
-            using (var gs = TestEnv.StartGameServer(args: "--data \"" + data + "\""))
+            using (var gs = TestEnv.StartGameServer(new[] { "\"Gunner\"", "\"Gunner^\"", "[QW]", "[Q]", "\"=TAG=\"", "\"=TAG=^\"", "0 0 \"\" 0 0 0", "0 0 spectators 0 0 0" }))
             {
-                File.Delete(data);
                 TestEnv.UseProfile(gs);
                 Rcon(gs).Send("admin startMatch", true);
                 using (var ui = Ui.Start(() => new FormEasyRemote()))

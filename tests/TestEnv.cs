@@ -60,6 +60,30 @@ namespace QuakeWarsPowerAdmin.Tests
         }
 
         /// <summary>
+        /// Starts the stand-in on a copy of its data file with pairs of text replaced (each must be
+        /// in it), on the given port or a free one.
+        /// </summary>
+        public static GameServer StartGameServer(string[] data, string args = "", int port = 0)
+        {
+            string text = File.ReadAllText(Path.Combine(Root, "stubs", "GameServer", "bin", "Debug", "net48", "gameserver.data"));
+            for (int i = 0; i < data.Length; i += 2)
+            {
+                Assert.Contains(data[i], text);
+                text = text.Replace(data[i], data[i + 1]);
+            }
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, text);
+            try
+            {
+                return new GameServer(port != 0 ? port : FreeUdpPort(), "secret", "--data \"" + file + "\" " + args);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
         /// Makes gs the only saved profile and the active one, and writes the profile file, so a
         /// main window started next reads it back.
         /// </summary>

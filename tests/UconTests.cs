@@ -330,12 +330,9 @@ namespace QuakeWarsPowerAdmin.Tests
         {
             // This server's PunkBuster doesn't know pb_sv_AutoUpdBan: the session limit is still
             // read, and the refresh tells that it missed a setting.
-            var data = Path.GetTempFileName();
-            File.WriteAllText(data, File.ReadAllText(Path.Combine(TestEnv.Root, "stubs", "GameServer", "gameserver.data")).Replace("pb_sv_AutoUpdBan \"0\"", ""));
-            using (var gs = TestEnv.StartGameServer(args: "--data \"" + data + "\""))
+            using (var gs = TestEnv.StartGameServer(new[] { "pb_sv_AutoUpdBan \"0\"", "" }))
             using (var ui = Connected.Start(gs))
             {
-                File.Delete(data);
                 var main = (FormEasyRemote)ui.Form;
                 Assert.Contains("Don't get all settings", ui.CloseDialog(DialogResult.Cancel));
                 Assert.Equal(4m, ui.Do(() => TestEnv.Get<NumericUpDown>(main, "numericUpDownUconSessionLimit").Value));
