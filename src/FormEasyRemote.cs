@@ -521,12 +521,11 @@ namespace QuakeWarsPowerAdmin
                     {
                         if (lines != "")
                         {
-                            var coloredString = lines;
                             // The first character of each part selects the colour and is then
                             // dropped. After splitting on '^', a part is never empty here, because
                             // empty parts are skipped.
                             richTextBoxConsole.SelectionColor = Tools.getColor(lines[0].ToString());
-                            coloredString = lines.Remove(0, 1);
+                            var coloredString = lines.Remove(0, 1);
                             if (Properties.Settings.Default.pbprefix)
                             {
                                 coloredString = coloredString.Replace(pbPrefix + ": ", "");
@@ -607,8 +606,7 @@ namespace QuakeWarsPowerAdmin
                     }
                 }
             }
-            var strLine = varCommand;
-            var parts = strLine.Split(' ');
+            var parts = varCommand.Split(' ');
             // Values containing spaces are rejoined into parts[1], so "si_name My Server" compares
             // as cvar "si_name" with value "My Server". The trailing space added by the loop is
             // removed.
@@ -621,11 +619,10 @@ namespace QuakeWarsPowerAdmin
                 }
                 parts[1] = command.Remove(command.Length - 1);
             }
-            var temp = new ArrayList();
             // The loop iterates over a clone because matching entries are removed and re-added to
             // cvarChanges during it. index follows the position in the clone, so it only matches
             // the live list while no earlier entry has moved.
-            temp = (ArrayList)Comunication.cvarChanges.Clone();
+            var temp = (ArrayList)Comunication.cvarChanges.Clone();
             int index = 0;
             foreach (Tools.cvarChangesItem stItem in temp)
             {
@@ -695,10 +692,8 @@ namespace QuakeWarsPowerAdmin
                     }
                 }
             }
-            var bau = varCommand;
-            var parts = bau.Split(' ');
-            var temp = new ArrayList();
-            temp = (ArrayList)Comunication.cvarChanges.Clone();
+            var parts = varCommand.Split(' ');
+            var temp = (ArrayList)Comunication.cvarChanges.Clone();
             int index = 0;
             // Any failure while updating the change list is ignored, so the command is still sent.
             try
@@ -816,8 +811,7 @@ namespace QuakeWarsPowerAdmin
             com.rconpw = ServerCfg.activeServerProfile.Rcon;
             com.rcon = true;
             com.Send(command, true);
-            var resultString = com.returnData;
-            var results = resultString.Split(new[] { "\n" }, StringSplitOptions.None);
+            var results = com.returnData.Split(new[] { "\n" }, StringSplitOptions.None);
             foreach (var singleLine in results)
             {
                 var compareparts = singleLine.Split(new[] { "^" }, StringSplitOptions.None);
@@ -831,8 +825,7 @@ namespace QuakeWarsPowerAdmin
                 {
                     if (lines != "")
                     {
-                        var coloredString = lines;
-                        coloredString = lines.Remove(0, 1);
+                        var coloredString = lines.Remove(0, 1);
                         returnString += coloredString.Replace("\0", " ");
                     }
                 }
@@ -854,8 +847,7 @@ namespace QuakeWarsPowerAdmin
             com.rcon = true;
             com.SendOnce(command);
 
-            var resultString = com.returnData;
-            var results = resultString.Split(new[] { "\n" }, StringSplitOptions.None);
+            var results = com.returnData.Split(new[] { "\n" }, StringSplitOptions.None);
             foreach (var singleLine in results)
             {
                 var compareparts = singleLine.Split(new[] { "^" }, StringSplitOptions.None);
@@ -867,8 +859,7 @@ namespace QuakeWarsPowerAdmin
                 {
                     if (lines != "")
                     {
-                        var coloredString = lines;
-                        coloredString = lines.Remove(0, 1);
+                        var coloredString = lines.Remove(0, 1);
                         returnString += coloredString.Replace("\0", " ");
                     }
                 }
