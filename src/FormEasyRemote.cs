@@ -254,13 +254,13 @@ namespace QuakeWarsPowerAdmin
                         response.Close();
                         // The reply is expected to contain a version number and a version label,
                         // separated by ',', ';' or ':'. Only a number above 17 triggers the
-                        // prompt. A reply without a separator makes versionString[1] throw, which
+                        // prompt. A reply without a separator makes versionParts[1] throw, which
                         // is caught below.
-                        var versionString = versionText.Split(',', ';', ':');
+                        var versionParts = versionText.Split(',', ';', ':');
                         var versionInt = 0;
-                        if (int.TryParse(versionString[0], out versionInt) && versionInt > 17)
+                        if (int.TryParse(versionParts[0], out versionInt) && versionInt > 17)
                         {
-                            switch (MessageBox.Show("New Version (" + versionString[1] +
+                            switch (MessageBox.Show("New Version (" + versionParts[1] +
                                                     ") ready to download.\nVisit QW Power Admin Homepage?\nPress " +
                                                     DialogResult.Cancel + " to disable this message.", "Power Admin",
                                                     MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk))
@@ -383,9 +383,9 @@ namespace QuakeWarsPowerAdmin
                 }
                 else if (results.Length == 9)
                 {
-                    string[] connectedString = results[0].Split((' '));
-                    string connectedText = connectedString[0];
-                    comboBoxConsole.Text = connectedText;
+                    string[] words = results[0].Split((' '));
+                    string match = words[0];
+                    comboBoxConsole.Text = match;
                     finished = true;
                 }
             }
@@ -401,9 +401,9 @@ namespace QuakeWarsPowerAdmin
                 }
                 else if (results.Length == 3)
                 {
-                    string[] connectedString = results[0].Split((' '));
-                    string connectedText = connectedString[2];
-                    comboBoxConsole.Text = connectedText;
+                    string[] words = results[0].Split((' '));
+                    string match = words[2];
+                    comboBoxConsole.Text = match;
                     finished = true;
                 }
             }
@@ -517,15 +517,15 @@ namespace QuakeWarsPowerAdmin
                         }
                     }
 
-                    foreach (var lines in compareparts)
+                    foreach (var part in compareparts)
                     {
-                        if (lines != "")
+                        if (part != "")
                         {
                             // The first character of each part selects the colour and is then
                             // dropped. After splitting on '^', a part is never empty here, because
                             // empty parts are skipped.
-                            richTextBoxConsole.SelectionColor = Tools.getColor(lines[0].ToString());
-                            var coloredString = lines.Remove(0, 1);
+                            richTextBoxConsole.SelectionColor = Tools.getColor(part[0].ToString());
+                            var coloredString = part.Remove(0, 1);
                             if (Properties.Settings.Default.pbprefix)
                             {
                                 coloredString = coloredString.Replace(pbPrefix + ": ", "");
@@ -821,11 +821,11 @@ namespace QuakeWarsPowerAdmin
                     // character of each part is removed.
                     compareparts[0] = "0" + compareparts[0];
                 }
-                foreach (var lines in compareparts)
+                foreach (var part in compareparts)
                 {
-                    if (lines != "")
+                    if (part != "")
                     {
-                        var coloredString = lines.Remove(0, 1);
+                        var coloredString = part.Remove(0, 1);
                         returnString += coloredString.Replace("\0", " ");
                     }
                 }
@@ -855,11 +855,11 @@ namespace QuakeWarsPowerAdmin
                 {
                     compareparts[0] = "0" + compareparts[0];
                 }
-                foreach (var lines in compareparts)
+                foreach (var part in compareparts)
                 {
-                    if (lines != "")
+                    if (part != "")
                     {
-                        var coloredString = lines.Remove(0, 1);
+                        var coloredString = part.Remove(0, 1);
                         returnString += coloredString.Replace("\0", " ");
                     }
                 }
