@@ -179,8 +179,7 @@ namespace QuakeWarsPowerAdmin
                     return;
                 }
             }
-            ListBox.SelectedIndexCollection sic = listBoxMaps.SelectedIndices;
-            foreach (int i in sic)
+            foreach (int i in listBoxMaps.SelectedIndices)
             {
                 listBoxMapCycle.Items.Add(listBoxMaps.Items[i].ToString());
             }
@@ -233,8 +232,7 @@ namespace QuakeWarsPowerAdmin
             executeRemoteConfigToolStripMenuItem.DropDownItems.Clear();
             // The server's dirtree listing is split per line, and only .cfg entries are kept,
             // skipping the "Listing of" header line.
-            string str = SendCommand("dirtree / .cfg");
-            string[] lines = str.Split(new string[] { "\n" }, StringSplitOptions.None);
+            string[] lines = SendCommand("dirtree / .cfg").Split(new string[] { "\n" }, StringSplitOptions.None);
             foreach (string line in lines)
             {
                 if (Path.GetExtension(line) == ".cfg" && !line.Contains("Listing of"))
