@@ -73,7 +73,7 @@ namespace QuakeWarsPowerAdmin
                 
                 string mapcmd = string.Empty;
                 string[] map = { listBoxMapCycle.Items[i].ToString(), labelMapcycleRule.Text };
-                string fs = string.Empty;
+                string spawnCommand = string.Empty;
                 // The last entry must point back to pa000 or the rotation would stop after one
                 // pass. The name is built by plain concatenation, so from the eleventh entry on
                 // (i+1 = 11) it becomes pa0011, not a three-digit index.
@@ -84,14 +84,14 @@ namespace QuakeWarsPowerAdmin
                 // Campaigns are spawned by the campaign_ prefix, while single maps are spawned by
                 // their maps/ path.
                 if (map[1] == "Campaign")
-                    fs = ";spawnServer campaign_";
+                    spawnCommand = ";spawnServer campaign_";
                 else
-                    fs = ";spawnServer maps/";
+                    spawnCommand = ";spawnServer maps/";
 
                 // The whole chain is wrapped in escaped quotes so the server stores it as one cvar
                 // value instead of running the parts at once. The rule name is appended to
                 // sdGameRules, so labelMapcycleRule must hold a valid rule suffix.
-                mapcmd = mapcmd + ";set si_rules sdGameRules" + map[1] + fs + map[0].Trim() + "\"";
+                mapcmd = mapcmd + ";set si_rules sdGameRules" + map[1] + spawnCommand + map[0].Trim() + "\"";
 
                 SendCommand("setu pa00" + i + " " + mapcmd);
 
@@ -167,13 +167,13 @@ namespace QuakeWarsPowerAdmin
             // A non-empty cycle can hold only one game rule, because the save step writes a single
             // si_rules for every entry.
             mapButtonState();
-            bool b;
+            bool otherRule;
             if (listBoxMapCycle.Items.Count != 0)
             {
-                b = true;
+                otherRule = true;
                 if (labelMapcycleRule.Text == comboBoxMapsRule.Text)
-                    b = false;
-                if (b)
+                    otherRule = false;
+                if (otherRule)
                 {
                     MessageBox.Show("Clear the mapcycle before you use other game rule.", "Power Admin", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -335,9 +335,9 @@ namespace QuakeWarsPowerAdmin
                 {
                     if (line.Contains("\"" + name + "\""))
                     {
-                        string tmpGUID = line.Replace(pbPrefix, "").Replace(":", "").TrimStart();
-                        string[] arrayid = tmpGUID.Split(' ');
-                        SendCommand("PB_SV_GetSs " + arrayid[0]);
+                        string entry = line.Replace(pbPrefix, "").Replace(":", "").TrimStart();
+                        string[] entryWords = entry.Split(' ');
+                        SendCommand("PB_SV_GetSs " + entryWords[0]);
                     }
                 }
             }
@@ -399,17 +399,17 @@ namespace QuakeWarsPowerAdmin
         {
             Bitmap imgPing = new Bitmap(90, 15);
             Graphics g = Graphics.FromImage(imgPing);
-            int maxlines;
+            int firstSample;
             // With more than 89 samples the start index skips the older ones, e.g. 120 samples
             // start at index 30. At exactly 90 the condition gives a start of 0.
             if (Tools.gamePingArray.Count > 89)
-            { maxlines = Tools.gamePingArray.Count - 90; }
+            { firstSample = Tools.gamePingArray.Count - 90; }
             else
-            { maxlines = 0; }
+            { firstSample = 0; }
 
             int linepoint = 0;
 
-            for (int i = maxlines; i < Tools.gamePingArray.Count; i++)
+            for (int i = firstSample; i < Tools.gamePingArray.Count; i++)
             {
                 int ping = Tools.gamePingArray[i];
                 Pen PingPen;
