@@ -709,8 +709,7 @@ namespace QuakeWarsPowerAdmin
                 }
             }
 
-            Ping p = (Ping)sender;
-            p.Dispose();
+            ((Ping)sender).Dispose();
         }
 
         private void buttonAddBot_Click(object sender, EventArgs e)
