@@ -294,12 +294,12 @@ namespace QuakeWarsPowerAdmin
             {
                 if (cfg.Profile == e.ClickedItem.Text)
                 {
-                    IPAddress trans;
+                    IPAddress address;
                     string ipAdress = cfg.HOST;
                     // A host name is resolved to its first DNS address, and the active profile
                     // stores that address rather than the name. If resolution fails, the profile
                     // is not switched and the method returns without connecting.
-                    if (!IPAddress.TryParse(cfg.HOST, out trans))
+                    if (!IPAddress.TryParse(cfg.HOST, out address))
                     {
                         try
                         {
