@@ -233,10 +233,10 @@ namespace QuakeWarsPowerAdmin
                 {
                     tempStart = mapNext.IndexOf("spawnServer", StringComparison.CurrentCultureIgnoreCase) + 12;
                     
-                    int index2 = mapNext.IndexOf(";", tempStart);
-                    if (index2 != -1)
+                    int mapEnd = mapNext.IndexOf(";", tempStart);
+                    if (mapEnd != -1)
                     {
-                        mapNext = mapNext.Substring(tempStart, index2 - tempStart);
+                        mapNext = mapNext.Substring(tempStart, mapEnd - tempStart);
                     }
                     else
                     {
@@ -248,10 +248,10 @@ namespace QuakeWarsPowerAdmin
                     tempStart2 =
                         ua.nextMap.IndexOf("si_rules", StringComparison.CurrentCultureIgnoreCase) + 9;
                     int tempEnd3 = ua.nextMap.IndexOf(";", tempStart2);
-                    string gameRules2 = ua.nextMap.Substring(tempStart2, tempEnd3 - tempStart2).Replace(
+                    string nextGameRules = ua.nextMap.Substring(tempStart2, tempEnd3 - tempStart2).Replace(
                         "sdGameRules", "");
 
-                    if (gameRules2 == "Campaign")
+                    if (nextGameRules == "Campaign")
                         labelMapNext.Text = "Next Cpn   " + mapNext.Replace("maps/", "").Replace(".entities", "").Replace("campaign_", "");
                     else
                         labelMapNext.Text = ("Next Map   " + mapNext.Replace("maps/", "").Replace(".entities", "")).Replace("Map   campaign_", "Cpn    ");
@@ -282,25 +282,25 @@ namespace QuakeWarsPowerAdmin
                 #endregion
 
                 #region Update Player Count
-                string tempC = playerlist.PlayerOnServer + " Player";
+                string playerSummary = playerlist.PlayerOnServer + " Player";
                 
                 if (playerlist.BotsOnServer != 0)
-	                tempC = tempC + " (" +  playerlist.BotsOnServer + " Bots)";
+	                playerSummary = playerSummary + " (" +  playerlist.BotsOnServer + " Bots)";
 
                 // The waiting count is only shown on normal servers, since on TV the last byte
                 // also belongs to the viewer count.
                 if (!playerlist.TV && playerlist.PlayerWaiting != 0)
-					tempC = tempC + " / " +  playerlist.PlayerWaiting + " waiting";
+					playerSummary = playerSummary + " / " +  playerlist.PlayerWaiting + " waiting";
 				
 				if (!Properties.Settings.Default.SimplePlayerList)
-					tempC = tempC + "  " + playerlist.GDF + " GDF " + playerlist.Strogg + " Strogg " + playerlist.Spectators + " Spectators";
+					playerSummary = playerSummary + "  " + playerlist.GDF + " GDF " + playerlist.Strogg + " Strogg " + playerlist.Spectators + " Spectators";
 
-                labelPlayerCount.Text = tempC;
+                labelPlayerCount.Text = playerSummary;
 
                 // The player summary is mirrored in the status bar only while tab index 3 is
                 // selected.
                 if (tabControlServer.SelectedIndex == 3)
-                    toolStripStatusLabelHelp.Text = tempC;
+                    toolStripStatusLabelHelp.Text = playerSummary;
 				// The TV label and button are set here but never reset by this method.
 				if (playerlist.TV)
 				{
@@ -329,9 +329,9 @@ namespace QuakeWarsPowerAdmin
             else
                 dataGridViewPlayer.AlternatingRowsDefaultCellStyle = new DataGridViewCellStyle();
 
-            var selectedRows = new List<string>();
-            foreach (DataGridViewRow dgv in dataGridViewPlayer.SelectedRows)
-                selectedRows.Add(dgv.Cells[1].Value.ToString());
+            var selectedNames = new List<string>();
+            foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
+                selectedNames.Add(row.Cells[1].Value.ToString());
 
             // "#" is the list's natural order, so no sort is needed for it.
             if (playerlist.SortColumn != "#")
@@ -554,20 +554,20 @@ namespace QuakeWarsPowerAdmin
 
             # region Add and element to scroll to next line
             // A wide empty column fills the remaining space after the real columns.
-            DataGridViewColumn column1 = new DataGridViewTextBoxColumn();
-            column1.HeaderText = "";
-            column1.Name = "endCol";
-            column1.Width = 1000;
-            column1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewColumn endColumn = new DataGridViewTextBoxColumn();
+            endColumn.HeaderText = "";
+            endColumn.Name = "endCol";
+            endColumn.Width = 1000;
+            endColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             DataGridViewColumnCollection columns = dataGridViewPlayer.Columns;
-            columns.AddRange(new DataGridViewColumn[] { column1 });
+            columns.AddRange(new DataGridViewColumn[] { endColumn });
             #endregion
 
             foreach (DataGridViewRow dr in dataGridViewPlayer.Rows)
             {
-                foreach (String row in selectedRows)
+                foreach (String name in selectedNames)
                 {
-                    if (dr.Cells[1].Value != null && row == dr.Cells[1].Value.ToString())
+                    if (dr.Cells[1].Value != null && name == dr.Cells[1].Value.ToString())
                         dr.Selected = true;
                 }
             }
@@ -702,8 +702,8 @@ namespace QuakeWarsPowerAdmin
             {
                 if (c is IPAControl)
                 {
-                    IPAControl temp = c as IPAControl;
-                    t.Cvar = temp.CVar;
+                    IPAControl paControl = c as IPAControl;
+                    t.Cvar = paControl.CVar;
                     t.Response = Comunication.GetVar(t.Cvar);
                     aL.Add(t);
                 }
@@ -728,13 +728,13 @@ namespace QuakeWarsPowerAdmin
                     {
                         if (c is IPAControl)
                         {
-                            IPAControl temp = c as IPAControl;
-                            if (temp.CVar == t.Cvar)
+                            IPAControl paControl = c as IPAControl;
+                            if (paControl.CVar == t.Cvar)
                             {
                                 if (t.Response == "Error")
                                     cvarError = true;
                                 else
-                                    temp.SetCVar(t.Response);
+                                    paControl.SetCVar(t.Response);
                             }
                         }
                     }
