@@ -44,11 +44,11 @@ namespace QuakeWarsPowerAdmin
         {
             if (!connected)
                 return;
-            string[] strings = new string[executeRemoteConfigToolStripMenuItem.DropDownItems.Count];
+            string[] configNames = new string[executeRemoteConfigToolStripMenuItem.DropDownItems.Count];
             int i = 0;
             foreach (ToolStripDropDownItem item in executeRemoteConfigToolStripMenuItem.DropDownItems)
-                strings[i++] = item.Text;
-            FormWriteRemoteConfig formWriteRemoteConfig = new FormWriteRemoteConfig(strings);
+                configNames[i++] = item.Text;
+            FormWriteRemoteConfig formWriteRemoteConfig = new FormWriteRemoteConfig(configNames);
             formWriteRemoteConfig.ShowDialog();
             String name = formWriteRemoteConfig.comboBoxConfigName.Text;
             // An empty name also covers a cancelled dialog, so nothing is sent in that case.
@@ -61,7 +61,7 @@ namespace QuakeWarsPowerAdmin
                 if (Path.GetExtension(name) != ".cfg")
                     name += ".cfg";
                 if (Settings.Default.AskBeforeOverWriteRemoteCfg)
-                    foreach (string cfgName in strings)
+                    foreach (string cfgName in configNames)
                         if (cfgName == name)
                             if (MessageBox.Show("You really want to overwrite the config? This can result in problems, if this config is executed at server start. ", "QW Power Admin", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                 return;
@@ -679,22 +679,22 @@ namespace QuakeWarsPowerAdmin
             // Column 1 of the player grid holds the player name used by the admin commands. The
             // server's command line has no escape for a quote, so quotes are left out of the name
             // to keep it one argument of one command.
-            foreach (DataGridViewRow rows in dataGridViewPlayer.SelectedRows)
-                SendCommand("admin playerMute \"" + rows.Cells[1].Value.ToString().Replace("\"", "") + "\" off");
+            foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
+                SendCommand("admin playerMute \"" + row.Cells[1].Value.ToString().Replace("\"", "") + "\" off");
             updatePlayerList();
         }
 
         private void buttonMuteVoip_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow rows in dataGridViewPlayer.SelectedRows)
-                SendCommand("admin playerVOIPMute \"" + rows.Cells[1].Value.ToString().Replace("\"", "") + "\" on");
+            foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
+                SendCommand("admin playerVOIPMute \"" + row.Cells[1].Value.ToString().Replace("\"", "") + "\" on");
             updatePlayerList();
         }
 
         private void buttonUnmuteVoip_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow rows in dataGridViewPlayer.SelectedRows)
-                SendCommand("admin playerVOIPMute \"" + rows.Cells[1].Value.ToString().Replace("\"", "") + "\" off");
+            foreach (DataGridViewRow row in dataGridViewPlayer.SelectedRows)
+                SendCommand("admin playerVOIPMute \"" + row.Cells[1].Value.ToString().Replace("\"", "") + "\" off");
             updatePlayerList();
         }
 
