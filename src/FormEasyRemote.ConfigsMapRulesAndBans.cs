@@ -760,10 +760,8 @@ namespace QuakeWarsPowerAdmin
 
         private void updatePlayerListView()
         {
-            int index = 0;
             // Keeps the grid's scroll position across the redraw.
-            index = this.dataGridViewPlayer.FirstDisplayedScrollingRowIndex;
-            this.ShowPlayerList(index);
+            this.ShowPlayerList(this.dataGridViewPlayer.FirstDisplayedScrollingRowIndex);
         }
 
         private void comboBoxUnban_SelectedIndexChanged(object sender, EventArgs e)

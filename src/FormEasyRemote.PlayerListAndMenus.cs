@@ -559,8 +559,7 @@ namespace QuakeWarsPowerAdmin
             endColumn.Name = "endCol";
             endColumn.Width = 1000;
             endColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-            DataGridViewColumnCollection columns = dataGridViewPlayer.Columns;
-            columns.AddRange(new DataGridViewColumn[] { endColumn });
+            dataGridViewPlayer.Columns.AddRange(new DataGridViewColumn[] { endColumn });
             #endregion
 
             foreach (DataGridViewRow dr in dataGridViewPlayer.Rows)

@@ -176,8 +176,7 @@ namespace QuakeWarsPowerAdmin
                         {
                             // No clamp is applied here. A value outside the control's range
                             // throws, and the entry goes to the Abort/Retry/Ignore prompt.
-                            decimal tmpVP = decimal.Parse(entry.Response, nfi);
-                            numericUpDownVotePercent.Value = tmpVP;
+                            numericUpDownVotePercent.Value = decimal.Parse(entry.Response, nfi);
                         }
                         else
                             cvarError = true;
@@ -306,7 +305,6 @@ namespace QuakeWarsPowerAdmin
             // control updates wait for the completed handler on the UI thread.
             ArrayList CvarToGet = new ArrayList();
             QuakeWarsPowerAdmin.Tools.cvarListItem cvarLI = new QuakeWarsPowerAdmin.Tools.cvarListItem();
-            NumberFormatInfo nfi = (new CultureInfo("en-US", false)).NumberFormat;
 
             //Server Information
             cvarLI.Cvar = "si_name";
@@ -605,8 +603,7 @@ namespace QuakeWarsPowerAdmin
                             {
                                 // The bandwidth and port values are not clamped, so a reply beyond
                                 // the control's range ends in the prompt.
-                                int tmpbw = Int32.Parse(entry.Response, nfi);
-                                numericUpDownDlGlobal.Value = tmpbw;
+                                numericUpDownDlGlobal.Value = Int32.Parse(entry.Response, nfi);
                             }
                             else
                                 cvarError = true;
@@ -614,8 +611,7 @@ namespace QuakeWarsPowerAdmin
                         case "net_httpServerPlayerBW":
                             if (entry.Response != "Error")
                             {
-                                int tmpbw = Int32.Parse(entry.Response, nfi);
-                                numericUpDownDlPlayer.Value = tmpbw;
+                                numericUpDownDlPlayer.Value = Int32.Parse(entry.Response, nfi);
                             }
                             else
                                 cvarError = true;
@@ -629,8 +625,7 @@ namespace QuakeWarsPowerAdmin
                         case "net_httpServerPort":
                             if (entry.Response != "Error")
                             {
-                                int tmpport = Int32.Parse(entry.Response, nfi);
-                                numericUpDownDlPort.Value = tmpport;
+                                numericUpDownDlPort.Value = Int32.Parse(entry.Response, nfi);
                                 // The port box colour is reset to the normal window colour after a
                                 // successful read.
                                 numericUpDownDlPort.BackColor = System.Drawing.SystemColors.Window;
