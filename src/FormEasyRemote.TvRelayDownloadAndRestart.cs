@@ -18,9 +18,9 @@ namespace QuakeWarsPowerAdmin
 
             // e.Result must be an ArrayList of Tools.cvarListItem; any other element type makes
             // the foreach cast throw.
-            var array = (ArrayList)e.Result;
+            var listItems = (ArrayList)e.Result;
 
-            foreach (Tools.cvarListItem item in array)
+            foreach (Tools.cvarListItem item in listItems)
             {
                 try
                 {
@@ -77,18 +77,18 @@ namespace QuakeWarsPowerAdmin
                                 // turns into an Abort/Retry/Ignore prompt. The value is clamped to
                                 // 0..65535 so NumericUpDown.Value cannot throw; for example, 70000
                                 // becomes 65535.
-                                var num = int.Parse(item.Response);
-                                if (num < 0)
+                                var port = int.Parse(item.Response);
+                                if (port < 0)
                                 {
-                                    num = 0;
+                                    port = 0;
                                 }
 
-                                if (num > 65535)
+                                if (port > 65535)
                                 {
-                                    num = 65535;
+                                    port = 65535;
                                 }
 
-                                numericUpDownTvPort.Value = num;
+                                numericUpDownTvPort.Value = port;
                                 numericUpDownTvPort.BackColor = SystemColors.Window;
                             }
                             break;
@@ -120,18 +120,18 @@ namespace QuakeWarsPowerAdmin
                             else
                             {
                                 // Clamped to 0..5000; for example, -3 becomes 0.
-                                var num2 = int.Parse(item.Response);
-                                if (num2 < 0)
+                                var maxViewers = int.Parse(item.Response);
+                                if (maxViewers < 0)
                                 {
-                                    num2 = 0;
+                                    maxViewers = 0;
                                 }
 
-                                if (num2 > 5000)
+                                if (maxViewers > 5000)
                                 {
-                                    num2 = 5000;
+                                    maxViewers = 5000;
                                 }
 
-                                numericUpDownTvMaxViewer.Value = num2;
+                                numericUpDownTvMaxViewer.Value = maxViewers;
                                 numericUpDownTvMaxViewer.BackColor = SystemColors.Window;
                             }
                             break;
@@ -145,18 +145,18 @@ namespace QuakeWarsPowerAdmin
                                 // Same 0..5000 clamp as the maximum viewers. Setting Value here
                                 // also fires the private-viewer handler, which caps it at the
                                 // current maximum.
-                                var num3 = int.Parse(item.Response);
-                                if (num3 < 0)
+                                var privateViewers = int.Parse(item.Response);
+                                if (privateViewers < 0)
                                 {
-                                    num3 = 0;
+                                    privateViewers = 0;
                                 }
 
-                                if (num3 > 5000)
+                                if (privateViewers > 5000)
                                 {
-                                    num3 = 5000;
+                                    privateViewers = 5000;
                                 }
 
-                                numericUpDownTvPrivateViewer.Value = num3;
+                                numericUpDownTvPrivateViewer.Value = privateViewers;
                             }
                             break;
                         case "ri_useViewerPass":
@@ -220,19 +220,19 @@ namespace QuakeWarsPowerAdmin
                                 // keeps "2.5" from being read wrongly under a culture that uses a
                                 // comma.
                                 var nfi = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
-                                var num4 = decimal.Parse(item.Response, nfi);
+                                var delay = decimal.Parse(item.Response, nfi);
                                 // Clamped to 0..60; for example, 75.5 becomes 60.
-                                if (num4 < 0m)
+                                if (delay < 0m)
                                 {
-                                    num4 = 0m;
+                                    delay = 0m;
                                 }
 
-                                if (num4 > 60m)
+                                if (delay > 60m)
                                 {
-                                    num4 = 60m;
+                                    delay = 60m;
                                 }
 
-                                numericUpDownTvDelay.Value = num4;
+                                numericUpDownTvDelay.Value = delay;
                                 // Setting Value fires the delay ValueChanged handler, which
                                 // enables Apply. Disabling it afterwards means a freshly loaded
                                 // value does not show as a pending change.
@@ -308,7 +308,7 @@ namespace QuakeWarsPowerAdmin
                         this.SendCommandOnce("reloadEngine");
                     }
 
-                    var dsREloadData = string.Empty;
+                    var echoReply = string.Empty;
                     var checkServerLoaded = true;
                     var idx = 0;
                     // Keeps polling until the server answers an echo, or until the user declines
@@ -322,8 +322,8 @@ namespace QuakeWarsPowerAdmin
                         for (idx = 0; idx < 30; idx++)
                         {
                             System.Threading.Thread.Sleep(10000);
-                            dsREloadData = this.SendCommandOnce("echo QWPA Test");
-                            if (dsREloadData.Contains("QWPA Test"))
+                            echoReply = this.SendCommandOnce("echo QWPA Test");
+                            if (echoReply.Contains("QWPA Test"))
                             {
                                 checkServerLoaded = false;
                                 break;
@@ -338,8 +338,8 @@ namespace QuakeWarsPowerAdmin
                             for (idx = 0; idx < 10; idx++)
                             {
                                 System.Threading.Thread.Sleep(10000);
-                                dsREloadData = this.SendCommand("echo QWPA Test");
-                                if (dsREloadData.Contains("QWPA Test"))
+                                echoReply = this.SendCommand("echo QWPA Test");
+                                if (echoReply.Contains("QWPA Test"))
                                 {
                                     checkServerLoaded = false;
                                     break;
@@ -351,8 +351,8 @@ namespace QuakeWarsPowerAdmin
                         // completed handler still restarts the refresh timer.
                         if (checkServerLoaded)
                         {
-                            var rzw = MessageBox.Show("Server not responding. \nWait longer?", "QW Power Admin", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
-                            if (rzw == DialogResult.No)
+                            var answer = MessageBox.Show("Server not responding. \nWait longer?", "QW Power Admin", MessageBoxButtons.YesNo, MessageBoxIcon.Hand);
+                            if (answer == DialogResult.No)
                             {
                                 return;
                             }
@@ -583,21 +583,21 @@ namespace QuakeWarsPowerAdmin
             string address = string.Empty;
             // net_ip is read from the server; the address has the form "ip:port".
             address = address + Comunication.GetVar("net_ip") + ":";
-            int num = (int)this.numericUpDownTvPort.Value;
+            int port = (int)this.numericUpDownTvPort.Value;
             // Port 0 means the relay's default, so 27833 is tested instead.
-            if (num == 0)
+            if (port == 0)
             {
                 address += "27833";
             }
             else
             {
-                address += num;
+                address += port;
             }
             if (tvTest(address))
             {
                 this.labelTvTest.ForeColor = Color.Green;
                 this.labelTvTest.Text = "TV Server responding";
-                if (num == 0)
+                if (port == 0)
                 {
                     this.labelTvTest.Text = "TV responding (port 27833)";
                 }
@@ -809,10 +809,10 @@ namespace QuakeWarsPowerAdmin
                 {
                     labelDlTest.Text = string.Empty;
                 }
-                decimal num = this.numericUpDownDlPort.Value;
+                decimal port = this.numericUpDownDlPort.Value;
                 if (this.numericUpDownDlPort.Value == 0)
                 {
-                    num = 27733;
+                    port = 27733;
                 }
 
                 if (this.numericUpDownDlPort.Tag != null && textBoxDownloadURL.Text.Contains(":" + numericUpDownDlPort.Tag))
@@ -822,19 +822,19 @@ namespace QuakeWarsPowerAdmin
                     // slash, so a matching number elsewhere in the URL is left alone.
                     if (idx + numericUpDownDlPort.Tag.ToString().Length + 1 == textBoxDownloadURL.Text.Length)
                     {
-                        this.textBoxDownloadURL.Text = this.textBoxDownloadURL.Text.Replace(":" + numericUpDownDlPort.Tag, ":" + num);
+                        this.textBoxDownloadURL.Text = this.textBoxDownloadURL.Text.Replace(":" + numericUpDownDlPort.Tag, ":" + port);
                     }
                     if (idx + numericUpDownDlPort.Tag.ToString().Length + 2 == textBoxDownloadURL.Text.Length
                         && textBoxDownloadURL.Text[textBoxDownloadURL.Text.Length-1] =='/')
                     {
-                        this.textBoxDownloadURL.Text = this.textBoxDownloadURL.Text.Replace(":" + numericUpDownDlPort.Tag, ":" + num);
+                        this.textBoxDownloadURL.Text = this.textBoxDownloadURL.Text.Replace(":" + numericUpDownDlPort.Tag, ":" + port);
                     }
                 }
 
                 if (this.textBoxDownloadURL.Text == string.Empty || this.textBoxDownloadURL.Text == (string)this.textBoxDownloadURL.Tag)
                 {
                     var idx = ((string)this.textBoxDownloadURL.Tag).IndexOf(':', 7);
-                    this.textBoxDownloadURL.Text = ((string)this.textBoxDownloadURL.Tag).Remove(idx) + ":" + num+"/";
+                    this.textBoxDownloadURL.Text = ((string)this.textBoxDownloadURL.Tag).Remove(idx) + ":" + port+"/";
                 }
                 this.numericUpDownDlPort.Tag = this.numericUpDownDlPort.Value.ToString();
 
@@ -881,7 +881,7 @@ namespace QuakeWarsPowerAdmin
         /// </summary>
         private void backgroundWorkerCompetition_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            var arrayList = new ArrayList();
+            var cvarList = new ArrayList();
             Tools.cvarListItem item;
             item = default(Tools.cvarListItem);
             if (competitionMod)
@@ -895,14 +895,14 @@ namespace QuakeWarsPowerAdmin
                     {
                         if (control is GroupBox)
                         {
-                            foreach (Control control2 in control.Controls)
+                            foreach (Control childControl in control.Controls)
                             {
-                                if (control2 is IPAControl)
+                                if (childControl is IPAControl)
                                 {
-                                    var iPAControl = control2 as IPAControl;
-                                    item.Cvar = iPAControl.CVar;
+                                    var paControl = childControl as IPAControl;
+                                    item.Cvar = paControl.CVar;
                                     item.Response = Comunication.GetVar(item.Cvar);
-                                    arrayList.Add(item);
+                                    cvarList.Add(item);
                                 }
                             }
                         }
@@ -913,7 +913,7 @@ namespace QuakeWarsPowerAdmin
                     this.ErrorMessage(ex.Message);
                 }
             }
-            e.Result = arrayList;
+            e.Result = cvarList;
         }
 
         private void backgroundWorkerCompetition_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -931,15 +931,15 @@ namespace QuakeWarsPowerAdmin
                         {
                             if (control is GroupBox)
                             {
-                                foreach (Control control2 in control.Controls)
+                                foreach (Control childControl in control.Controls)
                                 {
-                                    if (control2 is IPAControl)
+                                    if (childControl is IPAControl)
                                     {
-                                        var iPAControl = control2 as IPAControl;
+                                        var paControl = childControl as IPAControl;
                                         // Cvar names are matched without regard to case, so names
                                         // from the server and from the controls may differ in
                                         // case.
-                                        if (iPAControl.CVar.Equals(item.Cvar, StringComparison.CurrentCultureIgnoreCase))
+                                        if (paControl.CVar.Equals(item.Cvar, StringComparison.CurrentCultureIgnoreCase))
                                         {
                                             if (item.Response == "Error")
                                             {
@@ -947,7 +947,7 @@ namespace QuakeWarsPowerAdmin
                                             }
                                             else
                                             {
-                                                iPAControl.SetCVar(item.Response);
+                                                paControl.SetCVar(item.Response);
                                             }
                                         }
                                     }
@@ -1052,25 +1052,25 @@ namespace QuakeWarsPowerAdmin
             this.Cursor=Cursors.WaitCursor;
             try
             {
-                var text = this.SendCommand("listRepeaterClients");
-                var array = text.Split('\n');
-                var num = 0;
+                var reply = this.SendCommand("listRepeaterClients");
+                var lines = reply.Split('\n');
+                var repeaterCount = 0;
                 listViewTVClients.Items.Clear();
-                foreach (var text2 in array)
+                foreach (var line in lines)
                 {
-                    var array2 = text2.Split(' ');
-                    if (array2.Length >= 3)
+                    var fields = line.Split(' ');
+                    if (fields.Length >= 3)
                     {
-                        if (array2[1] == "repeater" && array2.Length > 3)
+                        if (fields[1] == "repeater" && fields.Length > 3)
                         {
-                            num++;
-                            var item = new ListViewItem("repeater (" + num.ToString() + ")");
-                            item.Tag = array2[3];
+                            repeaterCount++;
+                            var item = new ListViewItem("repeater (" + repeaterCount.ToString() + ")");
+                            item.Tag = fields[3];
                             this.listViewTVClients.Items.Add(item);
                         } 
-                        if (array2[1] == "client" && array2.Length > 5)
+                        if (fields[1] == "client" && fields.Length > 5)
                         {
-                            this.listViewTVClients.Items.Add(array2[5]);
+                            this.listViewTVClients.Items.Add(fields[5]);
                         }
                     }
                 }
