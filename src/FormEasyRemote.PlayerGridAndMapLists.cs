@@ -708,7 +708,7 @@ namespace QuakeWarsPowerAdmin
                             return;
                         }
                     }
-                    rconCommand.HOST = strAddress.ToString();
+                    rconCommand.HOST = strAddress;
                     rconCommand.port = TmpServer.Port;
                     rconCommand.rconpw = TmpServer.Rcon;
                     rconCommand.rcon = true;

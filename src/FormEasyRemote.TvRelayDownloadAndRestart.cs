@@ -547,7 +547,7 @@ namespace QuakeWarsPowerAdmin
             {
                 this.numericUpDownTvPort.BackColor = Color.Gold;
             }
-            if (this.numericUpDownTvPort.Value == (decimal)ServerCfg.activeServerProfile.Port)
+            if (this.numericUpDownTvPort.Value == ServerCfg.activeServerProfile.Port)
             {
                 this.numericUpDownTvPort.BackColor = Color.Red;
             }
@@ -840,7 +840,7 @@ namespace QuakeWarsPowerAdmin
 
                 // Same as the game port, or 0 (default), counts as good for the download server;
                 // otherwise ranges are coloured as for the TV port.
-                if (this.numericUpDownDlPort.Value == (decimal)ServerCfg.activeServerProfile.Port
+                if (this.numericUpDownDlPort.Value == ServerCfg.activeServerProfile.Port
                     || this.numericUpDownDlPort.Value == 0)
                 {
                     this.numericUpDownDlPort.BackColor = Color.Green;
