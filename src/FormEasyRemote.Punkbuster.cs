@@ -184,8 +184,6 @@ namespace QuakeWarsPowerAdmin
             if (e.Error != null)
                 cvarError = true;
             System.Collections.ArrayList cvarList = e.Error == null ? (System.Collections.ArrayList)e.Result : new System.Collections.ArrayList();
-            // This nfi variable is not used by the parsing below.
-            System.Globalization.NumberFormatInfo nfi = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
             foreach (Tools.cvarListItem item in cvarList)
             {
                 // A parse failure in one item is reported without stopping the loop, unless the

@@ -580,9 +580,8 @@ namespace QuakeWarsPowerAdmin
 
         private void buttonTvTest_Click(object sender, EventArgs e)
         {
-            string address = string.Empty;
             // net_ip is read from the server; the address has the form "ip:port".
-            address = address + Comunication.GetVar("net_ip") + ":";
+            string address = Comunication.GetVar("net_ip") + ":";
             int port = (int)this.numericUpDownTvPort.Value;
             // Port 0 means the relay's default, so 27833 is tested instead.
             if (port == 0)
@@ -676,8 +675,7 @@ namespace QuakeWarsPowerAdmin
                             if (this.textBoxRedirectURL.Text == string.Empty)
                             {
                                 this.labelDlTest.Text = string.Empty;
-                                bool result = true;
-                                return result;
+                                return true;
                             }
                             var uriBuilder = new UriBuilder(this.textBoxRedirectURL.Text);
                             // The scheme is forced to http whatever was typed.
@@ -689,8 +687,7 @@ namespace QuakeWarsPowerAdmin
                         if (this.textBoxDownloadURL.Text == string.Empty)
                         {
                             this.labelDlTest.Text = string.Empty;
-                            bool result = true;
-                            return result;
+                            return true;
                         }
                         else
                         {
@@ -704,8 +701,7 @@ namespace QuakeWarsPowerAdmin
                             if (this.textBoxDownloadURL.Text == string.Empty)
                             {
                                 this.labelDlTest.Text = string.Empty;
-                                bool result = true;
-                                return result;
+                                return true;
                             }
                             var uriBuilder = new UriBuilder(this.textBoxDownloadURL.Text);
                             uriBuilder.Scheme = "http";
@@ -714,8 +710,7 @@ namespace QuakeWarsPowerAdmin
                         }
                     default:
                         {
-                            bool result = false;
-                            return result;
+                            return false;
                         }
                 }
 
@@ -728,13 +723,11 @@ namespace QuakeWarsPowerAdmin
                     httpWebResponse.Close();
                     this.labelDlTest.Text = "Server responding";
                     this.labelDlTest.ForeColor = Color.Green;
-                    bool result = true;
-                    return result;
+                    return true;
                 }
                 else
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
             }
             catch (Exception ex)
@@ -749,14 +742,12 @@ namespace QuakeWarsPowerAdmin
                 {
                     this.labelDlTest.Text = "Server up";
                     this.labelDlTest.ForeColor = Color.Green;
-                    bool result = true;
-                    return result;
+                    return true;
                 }
                 this.ErrorMessage(ex.Message);
                 this.labelDlTest.Text = "Error";
                 this.labelDlTest.ForeColor = Color.Red;
-                bool result_ = false;
-                return result_;
+                return false;
             }
 
         }
@@ -882,8 +873,7 @@ namespace QuakeWarsPowerAdmin
         private void backgroundWorkerCompetition_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             var cvarList = new ArrayList();
-            Tools.cvarListItem item;
-            item = default(Tools.cvarListItem);
+            Tools.cvarListItem item = default(Tools.cvarListItem);
             if (competitionMod)
             {
                 try
