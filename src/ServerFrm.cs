@@ -514,7 +514,7 @@ namespace QuakeWarsPowerAdmin
             checkBoxAllowRestart.Enabled = true;
             textBoxRcon.Text = selecedSever.Rcon;
             textBoxHost.Text = selecedSever.HOST;
-            numericUpDownPort.Value = (decimal)selecedSever.Port;
+            numericUpDownPort.Value = selecedSever.Port;
             checkBoxAllowRestart.Checked = selecedSever.Restart;
             buttonLoadValley.Visible = false;
         }
