@@ -645,8 +645,7 @@ namespace QuakeWarsPowerAdmin
                 {
                     if (str != "")
                     {
-                        string temp = str;
-                        temp = str.Remove(0, 1);
+                        string temp = str.Remove(0, 1);
                         // Null characters in the reply are turned into spaces so the text shows in
                         // the box.
                         retBuffer += temp.Replace("\0", " ");
@@ -692,11 +691,10 @@ namespace QuakeWarsPowerAdmin
             {
                 if ((e.Node != node) && (node.Text == e.Label))
                 {
-                    string temp = e.Label;
                     e.CancelEdit = true;
                     // The rejected text stays visible in the reopened editor so the user can
                     // correct it instead of retyping it.
-                    e.Node.Text = temp;
+                    e.Node.Text = e.Label;
                     MessageBox.Show("Profile name exists, select differt one.", "QW Power Admin", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     e.Node.BeginEdit();
                     return;
