@@ -447,7 +447,7 @@ namespace QuakeWarsPowerAdmin
                     count = 10;
                 }
 
-                main.SendCommand("pb_sv_USessionLimit " + (count).ToString());
+                main.SendCommand("pb_sv_USessionLimit " + count.ToString());
 
                 // are we using a dedicated server or an server on the same machine.
                 if (ServerCfg.activeServerProfile.HOST == "127.0.0.1")
