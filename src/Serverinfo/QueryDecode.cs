@@ -212,7 +212,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                 if (nameIndex > lastIndex) break;
             }
 
-            int debugCounter = 0;
+            int playerCounter = 0;
             int nameNeededAddition = 0;
 
             if (zeroIndexes.Count == 0 || nameIndex + 6 > receiveBytes.Length) return lastIndex;
@@ -280,7 +280,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
                     if (receiveBytes[nameEndIndex + 1] == 1) Type = "Bot";
                     if (receiveBytes[nameEndIndex + 1] == 0) Type = "Player";
                 }
-                ++debugCounter;
+                ++playerCounter;
 
 
                 //remove color codes
@@ -301,7 +301,7 @@ namespace QuakeWarsPowerAdmin.Serverinfo
 
                 PlayerInfo player = playerlist[name];
                 //Available information
-                player.Number = debugCounter;
+                player.Number = playerCounter;
                 // PlayerNumber is the slot byte from the reply. The XP block below looks players up
                 // by that slot.
                 player.PlayerNumber = CurrentPlayerIndex;
