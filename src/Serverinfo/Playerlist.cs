@@ -121,15 +121,15 @@ namespace QuakeWarsPowerAdmin.Serverinfo
         {
             get
             {
-                int B = 0;
+                int c = 0;
                 for (int i = 0; i < lPlayerInfo.Count; i++)
                 {
                     if (lPlayerInfo[i].Number != 0 && lPlayerInfo[i].Type == "Bot")
                     {
-                        B++;
+                        c++;
                     }
                 }
-                return B;
+                return c;
             }
         }
 
