@@ -673,7 +673,7 @@ namespace GameServer
                         Print(BanId(i) + ": " + Bans[i]);
                     break;
                 case "unban":
-                    int index = Enumerable.Range(0, Bans.Count).Where(i => t.Count > 2 && t[2] == BanId(i).ToString()).DefaultIfEmpty(-1).First();
+                    int index = Enumerable.Range(0, Bans.Count).Where(i => t.Count > 2 && t[2] == BanId(i)).DefaultIfEmpty(-1).First();
                     if (index < 0) { Print("no ban " + (t.Count > 2 ? t[2] : "")); return; }
                     Print(Bans[index] + " unbanned");
                     Bans.RemoveAt(index);
