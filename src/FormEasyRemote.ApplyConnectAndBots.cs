@@ -741,17 +741,17 @@ namespace QuakeWarsPowerAdmin
             sw.Start();
             if (QuakeWarsPowerAdmin.Properties.Settings.Default.SimplePlayerList)
             {
-                args.rB = com.getServerInfo();
+                args.serverInfo = com.getServerInfo();
             }
             else
             {
-                args.rB = com.getExtServerInfo();
+                args.serverInfo = com.getExtServerInfo();
             }
             sw.Stop();
             // The ping is the wall time of the whole status query. A null result means no answer,
             // and it is reported as 1001.
             args.ping = sw.ElapsedMilliseconds;
-            if (args.rB == null)
+            if (args.serverInfo == null)
             {
                 args.ping = 1001;
             }

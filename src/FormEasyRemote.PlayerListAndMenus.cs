@@ -29,7 +29,7 @@ namespace QuakeWarsPowerAdmin
             try
             {
                 UpdateArgs ua = ((UpdateArgs)(e.Result));
-                byte[] data = ua.rB;
+                byte[] data = ua.serverInfo;
 
                 // Dirty Ping
                 if (ua.ping < 1001)

@@ -370,7 +370,7 @@ namespace QuakeWarsPowerAdmin
         private struct UpdateArgs
         {
             public long ping;
-            public byte[] rB;
+            public byte[] serverInfo;
             public string nextMap;
         }
 
