@@ -512,7 +512,7 @@ namespace QuakeWarsPowerAdmin
             if (Settings.Default.AltConsoleTheme)
                 richTextBoxConsole.SelectionColor = Color.Black;
             else
-                richTextBoxConsole.SelectionColor = Color.Cyan; ;
+                richTextBoxConsole.SelectionColor = Color.Cyan;
             // Other code asks for the normal cursor by setting cursorReady, and this tick applies
             // it on the UI thread.
             if (cursorReady)

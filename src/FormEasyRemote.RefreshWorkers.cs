@@ -312,8 +312,8 @@ namespace QuakeWarsPowerAdmin
             // another in this order.
             cvarLI.Response = Comunication.GetVar(cvarLI.Cvar);
             CvarToGet.Add(cvarLI);
-            // A new item is created for every cvar because the ArrayList stores references.
-            // Reusing one object would make every entry show the last cvar and its reply.
+            // A new item is created for every cvar; the ArrayList stores a boxed copy of the
+            // struct, so reusing one item, as the other DoWork methods do, would work as well.
             cvarLI = new QuakeWarsPowerAdmin.Tools.cvarListItem();
             cvarLI.Cvar = "si_version";
             cvarLI.Response = Comunication.GetVar(cvarLI.Cvar);
