@@ -1042,8 +1042,7 @@ namespace QuakeWarsPowerAdmin
             this.Cursor=Cursors.WaitCursor;
             try
             {
-                var reply = this.SendCommand("listRepeaterClients");
-                var lines = reply.Split('\n');
+                var lines = this.SendCommand("listRepeaterClients").Split('\n');
                 var repeaterCount = 0;
                 listViewTVClients.Items.Clear();
                 foreach (var line in lines)

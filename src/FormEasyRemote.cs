@@ -384,8 +384,7 @@ namespace QuakeWarsPowerAdmin
                 else if (results.Length == 9)
                 {
                     string[] words = results[0].Split((' '));
-                    string match = words[0];
-                    comboBoxConsole.Text = match;
+                    comboBoxConsole.Text = words[0];
                     finished = true;
                 }
             }
@@ -402,8 +401,7 @@ namespace QuakeWarsPowerAdmin
                 else if (results.Length == 3)
                 {
                     string[] words = results[0].Split((' '));
-                    string match = words[2];
-                    comboBoxConsole.Text = match;
+                    comboBoxConsole.Text = words[2];
                     finished = true;
                 }
             }
